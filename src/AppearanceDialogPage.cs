@@ -213,6 +213,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 				string def = GetStringFromPropertyBag(tabPath, null);
 				SetDefault(def);
 			}
+			base.OnSetPath(path, val);
 		}
 
 

@@ -131,7 +131,7 @@ namespace TELTATRO.CatapultSkinEditorKit
             {
                 // The clone passed in here is changed and returned in place of the previous
                 // document, so the live editor document still stays untouched.
-                tempSkinFile.Document = PreviewHTML5Stylesheet(tempSkinFile.Document.Clone());  // skin properties are already transfered, just do localizations
+                tempSkinFile.Document = PreviewHTML5Stylesheet((XmlDocument)tempSkinFile.Document.Clone());  // skin properties are already transfered, just do localizations
             }
             if (previewTarget.IsWebHelpMobile)
             {
@@ -868,9 +868,15 @@ namespace TELTATRO.CatapultSkinEditorKit
 
                 if (isGuidedHelpComponentSetup && SkinFile.ComponentType == ComponentType.FaviconGuidedHelpComponent)
                 {
-                    PropertiesDialog.AddPage(new FaviconDialogPage(), "Favicon");
+                    PropertiesDialog.AddPage(CreateFaviconDialogPage(), "Favicon");
                 }
             }
+        }
+
+        // The favicon page holds WPF fields; made in a method of its own, its type is loaded only for favicon skins.
+        private Dialog CreateFaviconDialogPage()
+        {
+            return new FaviconDialogPage();
         }
 
         /// <summary>

@@ -17,7 +17,8 @@ namespace TELTATRO.CatapultSkinEditorKit
 		{
 			FrameToolbar,
 			TopicToolbar,
-			ELearningToolbar
+			ELearningToolbar,
+			InlineProxyToolbar
 		}
 		private ToolbarDialogPageMode mMode = ToolbarDialogPageMode. FrameToolbar;
 		
@@ -136,10 +137,10 @@ namespace TELTATRO.CatapultSkinEditorKit
 		{
 			DialogPropertyPath path = base.GetSyncName(c);
 
-			// Topic and e-learning pages share the controls of the frame page, but their synced
+			// Topic, e-learning and inline-proxy pages share the controls of the frame page, but their synced
 			// values live under TopicToolbar. Example: "innerText/Toolbar/Script" becomes
 			// "innerText/TopicToolbar/Script".
-			if( Mode == ToolbarDialogPageMode.TopicToolbar || Mode == ToolbarDialogPageMode.ELearningToolbar )
+			if( Mode != ToolbarDialogPageMode.FrameToolbar )
 			{
 				if( path != null )
 				{
@@ -684,7 +685,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 							{
 								SelectedButtonList = SkinFile.DefaultToolbarButtons;
 							}
-							else if( Mode == ToolbarDialogPageMode.TopicToolbar )
+							else if( Mode == ToolbarDialogPageMode.TopicToolbar || Mode == ToolbarDialogPageMode.InlineProxyToolbar )
 							{
 								SelectedButtonList = CatapultSkinFile.DefaultTopicToolbarButtons;
 							}

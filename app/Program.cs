@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using TELTATRO.AppKit;
+using TELTATRO.CatapultProjectKit;
+using TELTATRO.CatapultSkinEditorKit;
+using TELTATRO.CoreKit;
+using TELTATRO.HelpViewerKit;
+
+namespace TELTATRO.SkinEditorHost
+{
+	/// <summary>
+	/// The host example: it does the host's part for one skin file. It opens the skin's project (the nearest
+	/// folder above the skin that holds Project.xml), hands in the help stand-in as the editor's parent, opens
+	/// the skin in a CatapultSkinEditor and shows the editor's tool strip and pages in a window.
+	/// </summary>
+	public static class Program
+	{
+		[STAThread]
+		public static int Main(string[] args)
+		{
+			if (args.Length != 1 || !File.Exists(args[0]))
+			{
+				Console.Error.WriteLine("usage: SkinEditor.exe <skin file inside a project folder>");
+				return 1;
+			}
+			string skinPath = Path.GetFullPath(args[0]);
+			string projectFolder = Path.GetDirectoryName(skinPath);
+			while (projectFolder != null && !File.Exists(Path.Combine(projectFolder, "Project.xml")))
+				projectFolder = Path.GetDirectoryName(projectFolder);
+			if (projectFolder == null)
+			{
+				Console.Error.WriteLine("no Project.xml in a folder above " + skinPath);
+				return 1;
+			}
+
+			System.Windows.Forms.Application.EnableVisualStyles();
+			GlobalVariables.ProgramTitle = "Skin Editor";
+			Url projectUrl = new Url(projectFolder + Path.DirectorySeparatorChar);
+			HelpHostEditor host = new HelpHostEditor() { ProjectRootUrl = projectUrl };
+			TELTATRO.AppKit.Application.Shared.PrimaryEditor = host;
+
+			CatapultSkinEditor editor = new CatapultSkinEditor(new CatapultProject(projectUrl)) { ParentEditor = host };
+			editor.Init();
+			editor.Open(new Url(skinPath));
+			System.Windows.Forms.Application.Run(CreateWindow(editor, Path.GetFileName(skinPath)));
+			return 0;
+		}
+
+		public static Form CreateWindow(CatapultSkinEditor editor, string title)
+		{
+			Form window = new Form() { Text = title + " - " + editor.TypeLabel, Width = 900, Height = 680 };
+			PaneContainer panes = new PaneContainer() { Dock = DockStyle.Fill };
+			Pane pane = new Pane() { Text = title };
+			panes.TabPages.Add(pane);
+			pane.View = editor.PaneView;
+			editor.Pane = pane;
+			editor.Visible = false;
+			editor.ToolStrip.Dock = DockStyle.Top;
+			window.Controls.Add(panes);
+			window.Controls.Add(editor.ToolStrip);
+			window.Controls.Add(editor);
+			window.FormClosed += (sender, e) => editor.Close();
+			return window;
+		}
+	}
+}
