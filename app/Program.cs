@@ -19,22 +19,27 @@ namespace TELTATRO.SkinEditorHost
 		[STAThread]
 		public static int Main(string[] args)
 		{
-			if (args.Length != 1 || !File.Exists(args[0]))
+			CatapultSkinEditor editor = args.Length == 1 && File.Exists(args[0]) ? Open(args[0]) : null;
+			if (editor == null)
 			{
-				Console.Error.WriteLine("usage: SkinEditor.exe <skin file inside a project folder>");
+				Console.Error.WriteLine("usage: SkinEditor.exe <skin file inside a folder that holds Project.xml>");
 				return 1;
 			}
-			string skinPath = Path.GetFullPath(args[0]);
+			System.Windows.Forms.Application.EnableVisualStyles();
+			System.Windows.Forms.Application.Run(CreateWindow(editor, Path.GetFileName(args[0])));
+			return 0;
+		}
+
+		/// <summary>Opens the skin in a new editor, as the host does; null when no folder above it holds Project.xml.</summary>
+		public static CatapultSkinEditor Open(string skinPath)
+		{
+			skinPath = Path.GetFullPath(skinPath);
 			string projectFolder = Path.GetDirectoryName(skinPath);
 			while (projectFolder != null && !File.Exists(Path.Combine(projectFolder, "Project.xml")))
 				projectFolder = Path.GetDirectoryName(projectFolder);
 			if (projectFolder == null)
-			{
-				Console.Error.WriteLine("no Project.xml in a folder above " + skinPath);
-				return 1;
-			}
+				return null;
 
-			System.Windows.Forms.Application.EnableVisualStyles();
 			GlobalVariables.ProgramTitle = "Skin Editor";
 			Url projectUrl = new Url(projectFolder + Path.DirectorySeparatorChar);
 			HelpHostEditor host = new HelpHostEditor() { ProjectRootUrl = projectUrl };
@@ -43,8 +48,7 @@ namespace TELTATRO.SkinEditorHost
 			CatapultSkinEditor editor = new CatapultSkinEditor(new CatapultProject(projectUrl)) { ParentEditor = host };
 			editor.Init();
 			editor.Open(new Url(skinPath));
-			System.Windows.Forms.Application.Run(CreateWindow(editor, Path.GetFileName(skinPath)));
-			return 0;
+			return editor;
 		}
 
 		public static Form CreateWindow(CatapultSkinEditor editor, string title)
