@@ -21,15 +21,10 @@ namespace TELTATRO.CatapultCompilerKit
 	public class PreviewCompiler : ITargetCompiler
 	{
 		private CatapultTargetFile mTarget;
-		private string mTargetType;
 
-		/// <summary>
-		/// The target's type is read here: the skin editor changes it only while the compiler is created.
-		/// </summary>
 		public PreviewCompiler(CatapultTargetFile target)
 		{
 			mTarget = target;
-			mTargetType = target.Document.DocumentElement.GetAttributeString("Type");
 		}
 
 		public Rectangle CurrentScreenBounds { get; set; }
@@ -66,7 +61,7 @@ namespace TELTATRO.CatapultCompilerKit
 				}
 				html.AppendLine("</div>");
 			}
-			html.AppendFormat("<p>Target: {0}</p>", Encode(mTargetType)).AppendLine();
+			html.AppendFormat("<p>Target: {0}</p>", Encode(mTarget.Document.DocumentElement.GetAttributeString("Type"))).AppendLine();
 			html.AppendLine("</body></html>");
 
 			File.WriteAllText(page.ToFileSystemPath(), html.ToString(), Encoding.UTF8);
@@ -92,7 +87,7 @@ namespace TELTATRO.CatapultCompilerKit
 			{
 				Console.WriteLine("Preview written to " + path);
 			}
-			return Task.FromResult(true);
+			return Task.CompletedTask;
 		}
 
 		/// <summary>
