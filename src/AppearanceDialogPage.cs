@@ -246,7 +246,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 		{
 			// Up, Down and Space keep their normal handling; every other key press is suppressed
 			// so typing cannot move the selection or toggle a check.
-			if ((e.KeyCode & Keys.Up) == Keys.Up || (e.KeyCode & Keys.Down) == Keys.Down || e.KeyCode == Keys.Space)
+			if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Space)
 				return;
 
 			e.SuppressKeyPress = true;

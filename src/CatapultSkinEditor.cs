@@ -1118,7 +1118,8 @@ namespace TELTATRO.CatapultSkinEditorKit
         {
             mCssComputedStylesheet = null;
             mCssComputedStyle = null;
-            ViewModel.NeedsRefresh = true;
+            if (ViewModel != null)
+                ViewModel.NeedsRefresh = true;
         }
 
 

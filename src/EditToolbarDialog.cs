@@ -138,8 +138,6 @@ namespace TELTATRO.CatapultSkinEditorKit
 
             if (!PreviewMode)
             {
-                LoadAll();
-
                 // The value "inherit" leaves the chosen list empty instead of being parsed as a
                 // button name.
                 if (mCurrentValue != "inherit")
@@ -149,6 +147,7 @@ namespace TELTATRO.CatapultSkinEditorKit
                     SelectedButtonList.Load(mCurrentValue, " ");
                     LoadButtons(SelectedButtonList);
                 }
+                LoadAll();
             }
         }
 

@@ -468,6 +468,7 @@ namespace TELTATRO.CatapultSkinEditorKit
           SelectedButtonList=new StringList((string)val,'|',false);
         }
         LoadButtons(SelectedButtonList);
+        LoadAll();
       }
       else
       {

@@ -1,7 +1,6 @@
 #region Using Directives
 
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 using TELTATRO.AppKit;
 

@@ -542,7 +542,7 @@ namespace TELTATRO.CatapultSkinEditorKit
         protected override void LoadSettings()
         {
             base.LoadSettings();
-            DisplayAllFiles = Registry.GetBool(@"UI/DisplayAllFiles", DisplayAllFiles);
+            DisplayAllFiles = Registry.GetBool(@"UI/DisplayAllFiles", mDisplayAllFiles);
         }
 
         /// <summary>

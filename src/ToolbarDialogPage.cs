@@ -673,7 +673,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 		{
 			if( path.TryGetAt( 0 ) == "attribute" )
 			{
-				if( path.TryGetAt( 1 ) == "Toolbar" || path.TryGetAt( 1 ) == "TopicToolbar" )
+				if( path.TryGetAt( 1 ) == ( Mode == ToolbarDialogPageMode.FrameToolbar ? "Toolbar" : "TopicToolbar" ) )
 				{
 					if( path.TryGetAt( 2 ) == "Buttons" )
 					{

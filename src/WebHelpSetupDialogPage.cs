@@ -431,8 +431,8 @@ namespace TELTATRO.CatapultSkinEditorKit
         private void sync_attribute_BrowserSetup_KeyDown(object sender, KeyEventArgs e)
         {
             // Allow keys needed to move up, down and space bar for checking
-            if ((e.KeyCode & Keys.Up) == Keys.Up ||
-                (e.KeyCode & Keys.Down) == Keys.Down ||
+            if (e.KeyCode == Keys.Up ||
+                e.KeyCode == Keys.Down ||
                 e.KeyCode == Keys.Space)
             {
                 return;

@@ -1,7 +1,8 @@
 // Stand-in for the publishing engine behind TargetCompiler.CreateCompiler (the skin editor's preview commands).
 // It does not publish a target: it writes one small preview page (the skin's caption as title and heading, its
-// toolbar buttons with their style colours and tooltips, and the target's type) into a new folder under the
-// application's temp folder, and opens that page with the desktop's handler when there is one, else prints its path.
+// toolbar buttons with their style colours and tooltips, an HTML5 build's from the skin's Strings, and the target's
+// type) into a new folder under the application's temp folder, and opens that page with the desktop's handler when
+// there is one, else prints its path.
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -57,7 +58,7 @@ namespace TELTATRO.CatapultCompilerKit
 						continue;
 					}
 					html.AppendFormat("<button title=\"{0}\" style=\"background-color: {1}\">{2}</button>",
-						Encode(GetStyle("ToolbarItem", button, "Tooltip")), Encode(GetStyle("ToolbarItem", button, "BackgroundColor")), Encode(button));
+						Encode(GetTooltip(button)), Encode(GetStyle("ToolbarItem", button, "BackgroundColor")), Encode(button));
 				}
 				html.AppendLine("</div>");
 			}
@@ -103,6 +104,20 @@ namespace TELTATRO.CatapultCompilerKit
 				value = stylesheet.CssVariableProvider.ResolveVariables(value);
 			}
 			return value;
+		}
+
+		/// <summary>
+		/// An HTML5 build takes its UI text from the skin's Strings block of the project's language, other builds
+		/// from the skin's styles.
+		/// </summary>
+		private string GetTooltip(string button)
+		{
+			if (!mTarget.IsWebHelp2)
+			{
+				return GetStyle("ToolbarItem", button, "Tooltip");
+			}
+			XmlComputedStylesDocument strings = PreviewSkin.GetLoadedStylesheetForLanguage(PreviewSkin.Project.Language);
+			return strings.GetProperty(new XmlStyleSelector("ToolbarItem", button), "Tooltip", null) ?? "";
 		}
 
 		private static string Encode(string text)

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -86,10 +87,13 @@ namespace TELTATRO.AppKit
 			return view != null ? view.Editor : c as Editor;
 		}
 
-		/// <summary>The focused control of the active window, then its parents.</summary>
+		/// <summary>
+		/// The focused control of the active window, then its parents. Where the system names no active window (an X
+		/// server without a window manager), the window that holds the focus stands for it.
+		/// </summary>
 		private static IEnumerable<Control> FocusedControls()
 		{
-			Control c = Form.ActiveForm;
+			Control c = Form.ActiveForm ?? System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.ContainsFocus);
 			ContainerControl container;
 			while ((container = c as ContainerControl) != null && container.ActiveControl != null)
 				c = container.ActiveControl;

@@ -115,6 +115,14 @@ namespace TELTATRO.AppKit
 				mSettings.Set(e.Column.Name + "/Width", e.Column.Width);
 		}
 
+		/// <summary>A column sized to its cells follows a value set later (Mono sizes it only when it is added).</summary>
+		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+		{
+			base.OnCellValueChanged(e);
+			if (e.ColumnIndex >= 0 && Columns[e.ColumnIndex].AutoSizeMode == DataGridViewAutoSizeColumnMode.AllCells)
+				AutoResizeColumn(e.ColumnIndex, DataGridViewAutoSizeColumnMode.AllCells);
+		}
+
 		protected override void OnCellMouseDown(DataGridViewCellMouseEventArgs e)
 		{
 			if (AutoSelectOnRightClick && e.Button == MouseButtons.Right && e.RowIndex >= 0 && !Rows[e.RowIndex].Selected)

@@ -56,7 +56,10 @@ namespace TELTATRO.AppKit
 			get { return mParentDialog == null ? this : mParentDialog.RootDialog; }
 		}
 
-		/// <summary>The values the bound controls show; pages use RootDialog.PropertyBag.</summary>
+		/// <summary>
+		/// The values the bound controls show; pages use RootDialog.PropertyBag. A new bag (the editor's, after it
+		/// renamed links) is shown at once on the pages that have loaded.
+		/// </summary>
 		public PropertyBag PropertyBag
 		{
 			get
@@ -65,7 +68,17 @@ namespace TELTATRO.AppKit
 					mPropertyBag = new PropertyBag(DialogPropertyPath.Delimiter);
 				return mPropertyBag;
 			}
-			set { mPropertyBag = value; }
+			set
+			{
+				mPropertyBag = value;
+				foreach (Dialog page in mPages.Where(p => p.HasInit))
+				{
+					page.mLoading++;
+					page.LoadFromPropertyBag(value);
+					page.mLoading--;
+					page.UpdateUI(null);
+				}
+			}
 		}
 
 		/// <summary>The editor that starts the operations; set on the root dialog, null for a dialog run alone.</summary>
@@ -347,11 +360,17 @@ namespace TELTATRO.AppKit
 			UpdateUI(null);
 		}
 
-		private void Accept()
+		/// <summary>Runs OnValidateInput, as OK does before accepting; false when the dialog cancels.</summary>
+		internal bool ValidateInput()
 		{
 			CancelEventArgs ce = new CancelEventArgs();
 			OnValidateInput(ce);
-			if (ce.Cancel)
+			return !ce.Cancel;
+		}
+
+		private void Accept()
+		{
+			if (!ValidateInput())
 			{
 				DialogResult = DialogResult.None;
 				return;
@@ -560,7 +579,7 @@ namespace TELTATRO.AppKit
 			return -1;
 		}
 
-		/// <summary>The value of an input control: a check box's Checked, a drop-down list's item value, the checked values of a list, a radio group's Tag, a number, or the text.</summary>
+		/// <summary>The value of an input control: a check box's Checked, a drop-down list's item value, the checked values of a list, a radio group's Tag ("" when none is checked), a number, or the text.</summary>
 		protected object GetControl(Control c)
 		{
 			if (c is CheckBox)
@@ -588,7 +607,7 @@ namespace TELTATRO.AppKit
 			if (c is GroupBox || c is Panel)
 			{
 				RadioButton radio = c.Controls.OfType<RadioButton>().FirstOrDefault(r => r.Checked);
-				return radio == null ? null : radio.Tag;
+				return radio == null ? "" : radio.Tag;
 			}
 			return c.Text;
 		}
@@ -850,16 +869,24 @@ namespace TELTATRO.AppKit
 			parent.Controls.SetChildIndex(replacement, index);
 		}
 
-		/// <summary>A small help button beside target, on side, in owner (target's parent when null).</summary>
+		/// <summary>
+		/// A small help button beside target, on side, in owner (target's parent when null). It is placed again
+		/// each time owner lays out, so it stays beside a target that moved (groups shown or hidden later).
+		/// </summary>
 		protected QuickHelpFlatButton CreateQuickHelpButton(Control target, AnchorStyles side, Control owner = null, int offset = 0)
 		{
 			QuickHelpFlatButton button = new QuickHelpFlatButton();
 			Control parent = owner ?? target.Parent;
-			Rectangle r = target.Bounds;
-			for (Control p = target.Parent; p != parent && p != null; p = p.Parent)
-				r.Offset(p.Location);
-			int x = side == AnchorStyles.Left ? r.Left - button.Width - offset : r.Right + offset;
-			button.Location = new Point(x, r.Top + (r.Height - button.Height) / 2);
+			LayoutEventHandler place = delegate
+			{
+				Rectangle r = target.Bounds;
+				for (Control p = target.Parent; p != parent && p != null; p = p.Parent)
+					r.Offset(p.Location);
+				int x = side == AnchorStyles.Left ? r.Left - button.Width - offset : r.Right + offset;
+				button.Location = new Point(x, r.Top + (r.Height - button.Height) / 2);
+			};
+			place(null, null);
+			parent.Layout += place;
 			button.Anchor = AnchorStyles.Top | (side == AnchorStyles.Right && (target.Anchor & AnchorStyles.Right) != 0 ? AnchorStyles.Right : AnchorStyles.Left);
 			parent.Controls.Add(button);
 			button.BringToFront();

@@ -37,15 +37,28 @@ namespace TELTATRO.AppKit
 			get { return mShownPage; }
 		}
 
+		/// <summary>The page left is validated first, as OK validates a dialog: a page that cancels stays shown.</summary>
 		private void ShowPage(Dialog page)
 		{
+			if (page == mShownPage)
+				return;
 			if (mShownPage != null)
+			{
+				if (!mShownPage.ValidateInput())
+				{
+					mPageList.SelectedItem = mShownPage;
+					return;
+				}
 				mShownPage.Hide();
+			}
 			mShownPage = page;
 			if (page.Parent != mPageArea)
 			{
 				page.TopLevel = false;
 				page.FormBorderStyle = FormBorderStyle.None;
+				// The page fills the area and scrolls; a page that sizes itself would fight the dock
+				// (Mono lays such a form out again and again).
+				page.AutoSize = false;
 				page.Dock = DockStyle.Fill;
 				mPageArea.Controls.Add(page);
 			}

@@ -13,7 +13,8 @@ namespace TELTATRO.AppKit
 		public QuickHelpButton()
 		{
 			Text = "?";
-			Size = new Size(18, 18);
+			// Mono's buttons draw no text in less than 22 x 22.
+			Size = new Size(22, 22);
 			TabStop = false;
 		}
 
@@ -25,11 +26,29 @@ namespace TELTATRO.AppKit
 		{
 			base.OnClick(e);
 			ToolStripDropDown popup = new ToolStripDropDown();
-			popup.Items.Add(new ToolStripLabel(HelpText) { AutoSize = false, Size = TextRenderer.MeasureText(HelpText, Font, new Size(360, 0), TextFormatFlags.WordBreak) });
+			ToolStripLabel label = new ToolStripLabel() { TextAlign = ContentAlignment.MiddleLeft };
+			label.Text = Wrap(HelpText, label.Font, 360);
+			popup.Items.Add(label);
 			if (!string.IsNullOrEmpty(HelpSystemCSHID))
 				popup.Items.Add(SharedStrings.Help, null, delegate { Dialog.ShowHelpTopic(this, HelpSystemCSHID); });
 			popup.Closed += delegate { popup.Dispose(); };
 			popup.Show(this, new Point(0, Height));
+		}
+
+		/// <summary>The text with a line break wherever a line would grow wider than width: tool strip labels do not wrap.</summary>
+		private static string Wrap(string text, Font font, int width)
+		{
+			string wrapped = "", line = "";
+			foreach (string word in text.Split(' '))
+			{
+				if (line.Length > 0 && TextRenderer.MeasureText(line + " " + word, font).Width > width)
+				{
+					wrapped += line + "\n";
+					line = "";
+				}
+				line += (line.Length > 0 ? " " : "") + word;
+			}
+			return wrapped + line;
 		}
 	}
 

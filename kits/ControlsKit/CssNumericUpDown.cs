@@ -34,6 +34,7 @@ namespace TELTATRO.ControlsKit
 			mUnits.DropDownStyle = ComboBoxStyle.DropDownList;
 			mUnits.Dock = DockStyle.Right;
 			mUnits.Width = 32;
+			mUnits.FormattingEnabled = true;
 			mUnits.Format += FormatUnit;
 			mUnits.Visible = units;
 			mUnits.SelectedIndexChanged += delegate

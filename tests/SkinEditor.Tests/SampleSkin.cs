@@ -54,6 +54,7 @@ namespace TELTATRO.Tests
 		{
 			Window.Close();
 			Window.Dispose();
+			TELTATRO.AppKit.Application.Shared.PrimaryEditor = null;
 			Directory.Delete(mFolder, true);
 		}
 
