@@ -1,4 +1,3 @@
-using System;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
@@ -7,6 +6,7 @@ using TELTATRO.CatapultSkinEditorKit;
 using TELTATRO.ControlsKit;
 using TELTATRO.CoreKit;
 using Xunit;
+using static TELTATRO.Tests.UI;
 using WinApp = System.Windows.Forms.Application;
 
 namespace TELTATRO.Tests
@@ -53,14 +53,6 @@ namespace TELTATRO.Tests
 		private static string Xml(PropertiesEditor editor, params string[] path)
 		{
 			return editor.GetProperty(new PropertyPath(path));
-		}
-
-		/// <summary>A change the user makes: in the focused control.</summary>
-		private static void Edit(Control c, Action change)
-		{
-			c.Focus();
-			change();
-			WinApp.DoEvents();
 		}
 
 		[Fact]

@@ -5,6 +5,7 @@ using System.Xml;
 using TELTATRO.AppKit;
 using TELTATRO.CoreKit;
 using Xunit;
+using static TELTATRO.Tests.UI;
 
 namespace TELTATRO.Tests
 {
@@ -50,11 +51,6 @@ namespace TELTATRO.Tests
 			editor.Init();
 			editor.Open(new Url(path));
 			return editor;
-		}
-
-		private static ToolStripButton Button<T>(Editor editor) where T : Command
-		{
-			return editor.ToolStrip.Items.OfType<ToolStripButton>().First(b => b.Tag is T);
 		}
 
 		[Fact]

@@ -11,6 +11,7 @@ using TELTATRO.CatapultSkinEditorKit;
 using TELTATRO.ControlsKit;
 using TELTATRO.CoreKit;
 using Xunit;
+using static TELTATRO.Tests.UI;
 using WinApp = System.Windows.Forms.Application;
 
 namespace TELTATRO.Tests
@@ -18,25 +19,6 @@ namespace TELTATRO.Tests
 	/// <summary>The General, Size and About pages and the Preview Window Size dialog, as the editor hosts them.</summary>
 	public class GeneralSizeAboutTests
 	{
-		private static T Find<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true)[0];
-		}
-
-		/// <summary>A change the user makes: in the focused control.</summary>
-		private static void Edit(Control c, Action change)
-		{
-			c.Focus();
-			change();
-			WinApp.DoEvents();
-		}
-
-		private static void Tool(SampleSkin s, string text)
-		{
-			s.Editor.ToolStrip.Items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick();
-			WinApp.DoEvents();
-		}
-
 		private static string Attr(SampleSkin s, string name)
 		{
 			return s.Editor.Document.DocumentElement.GetAttribute(name);
@@ -46,37 +28,6 @@ namespace TELTATRO.Tests
 		private static string Geometry(SampleSkin s)
 		{
 			return string.Join(" ", new[] { "Top", "Left", "Width", "Height", "Bottom", "Right" }.Select(n => Attr(s, n)));
-		}
-
-		/// <summary>A window message to the control, as the system sends it.</summary>
-		private static void Send(Control c, int msg, int wParam, int lParam)
-		{
-			Message m = Message.Create(c.Handle, msg, (IntPtr)wParam, (IntPtr)lParam);
-			c.WindowTarget.OnMessage(ref m);
-		}
-
-		/// <summary>Runs answer on the first shown form that matches, from the modal loop that shows it; closes the form if answer fails.</summary>
-		private static void WhenShown(Func<Form, bool> match, Action<Form> answer)
-		{
-			Timer timer = new Timer() { Interval = 100 };
-			timer.Tick += delegate
-			{
-				Form form = WinApp.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
-				if (form != null)
-				{
-					timer.Dispose();
-					try
-					{
-						answer(form);
-					}
-					finally
-					{
-						if (form.Visible)
-							form.Close();
-					}
-				}
-			};
-			timer.Start();
 		}
 
 		private static void Reopen(SampleSkin s, Action<XmlElement> change)
@@ -95,20 +46,21 @@ namespace TELTATRO.Tests
 				AppearanceDialogPage page = s.ShowPage<AppearanceDialogPage>("Basic");
 				ComboBox title = Find<ComboBox>(page, "sync_attribute_Title");
 				Edit(title, () => title.SelectionStart = "$(CompanyName) ".Length);
-				WhenShown(f => f.GetType().Name == "SelectVariableDialog", f =>
+				WhenShown<Form>(f => f.GetType().Name == "SelectVariableDialog", f =>
 				{
 					f.Controls.OfType<ListView>().First().Items.Cast<ListViewItem>().First(i => i.Text == "ProductName").Selected = true;
 					((Button)f.AcceptButton).PerformClick();
 				});
 				Find<Button>(page, "mInsertVariableButton").PerformClick();
+				Check();
 				Edit(Find<Control>(page, "sync_attribute_Tabs"), () => { });
 				string title2 = "$(CompanyName) $(ProductName)WebHelp";
 				Assert.Equal(title2, Attr(s, "Title"));
 
-				Tool(s, "Undo");
+				Tool<EditUndoCommand>(s);
 				Assert.Equal("$(CompanyName) WebHelp", title.Text);
-				Tool(s, "Redo");
-				Tool(s, "Save");
+				Tool<EditRedoCommand>(s);
+				Tool<FileSaveCommand>(s);
 				Assert.Equal(title2, s.Saved().GetAttribute("Title"));
 				s.Editor.Reopen(new Url(s.SkinPath));
 				Assert.Equal(title2, Find<ComboBox>(s.ShowPage<AppearanceDialogPage>("Basic"), "sync_attribute_Title").Text);
@@ -133,7 +85,7 @@ namespace TELTATRO.Tests
 				makeDefault.PerformClick();
 				Assert.Equal("Index", Attr(s, "DefaultTab"));
 				Assert.Equal("TOC,Index (default)", list.Items[0] + "," + list.Items[1]);
-				Tool(s, "Undo");
+				Tool<EditUndoCommand>(s);
 				Assert.Equal("TOC", Attr(s, "DefaultTab"));
 				Assert.Equal("TOC (default),Index", list.Items[0] + "," + list.Items[1]);
 			}
@@ -193,7 +145,7 @@ namespace TELTATRO.Tests
 				RadioButton remove = Find<RadioButton>(page, "removeRadioButton");
 				Edit(remove, remove.PerformClick);
 				Assert.Equal("true", Attr(s, "RemoveImagesOnSave"));
-				Tool(s, "Save");
+				Tool<FileSaveCommand>(s);
 				Assert.Equal("Unused Images: 0", count.Text);
 				Assert.Equal("used.png", string.Join(",", s.Saved().SelectNodes("Stylesheet/Resources/Resource/@Name").Cast<XmlNode>().Select(n => n.Value)));
 			}
@@ -208,9 +160,9 @@ namespace TELTATRO.Tests
 				CssNumericUpDown top = Find<CssNumericUpDown>(page, "sync_attribute_Top");
 				Edit(top, () => top.Value = "30px");
 				Assert.Equal("30px", Attr(s, "Top"));
-				Tool(s, "Undo");
+				Tool<EditUndoCommand>(s);
 				Assert.Equal("20px", top.Value.ToString());
-				Tool(s, "Redo");
+				Tool<EditRedoCommand>(s);
 
 				AnchorsControl anchors = Find<AnchorsControl>(page, "sync_attribute_Anchors");
 				int bottomArrow = ((anchors.Height - 4) << 16) | (anchors.Width / 2);
@@ -224,7 +176,7 @@ namespace TELTATRO.Tests
 				Assert.Equal("true", Attr(s, "UseBrowserDefaultSize"));
 				Assert.False(top.Enabled || Find<Control>(page, "groupBox1").Enabled);
 
-				Tool(s, "Save");
+				Tool<FileSaveCommand>(s);
 				Assert.Equal("30px " + anchored + " true", string.Join(" ", new[] { "Top", "Anchors", "UseBrowserDefaultSize" }.Select(s.Saved().GetAttribute)));
 				s.Editor.Reopen(new Url(s.SkinPath));
 				page = s.ShowPage<SizeDialogPage>("Size");
@@ -272,18 +224,19 @@ namespace TELTATRO.Tests
 				int steps = s.Editor.OperationManager.UndoableOperations.Count();
 				foreach (string button in new[] { "mCancel", "mOK" })
 				{
-					WhenShown(f => f is PreviewSizeDialog, f =>
+					WhenShown<PreviewSizeDialog>(f =>
 					{
 						opened = f.DesktopBounds;
 						f.DesktopBounds = new Rectangle(area.X + 100, area.Y + 50, 640, 480);
 						Find<Button>(f, button).PerformClick();
 					});
 					Find<Button>(page, "mLivePreview").PerformClick();
+					Check();
 					Assert.Equal(new Rectangle(area.X + 20, area.Y + 20, 800, 600), opened);
 				}
 				Assert.Equal((area.Y + 50) + "px " + (area.X + 100) + "px 640px 480px " + (area.Height - 530) + "px " + (area.Width - 740) + "px", Geometry(s));
 				Assert.Equal(steps + 1, s.Editor.OperationManager.UndoableOperations.Count());
-				Tool(s, "Undo");
+				Tool<EditUndoCommand>(s);
 				Assert.Equal("20px 20px 800px 600px  ", Geometry(s));
 			}
 		}
@@ -334,18 +287,19 @@ namespace TELTATRO.Tests
 				// The dialog opens in the skin's folder, which has no image: Mono's file view makes thumbnails
 				// in a thread that an early Open waits for forever.
 				Dialog.StoreNamedFileDialog(new OpenFileDialog() { FileName = s.SkinPath }, "AboutBoxImage");
-				WhenShown(f => f.Text == "Open", f =>
+				WhenShown<Form>(f => f.Text == "Open", f =>
 				{
 					Label name = f.Controls.OfType<Label>().First(l => l.Text == "File name:");
 					f.Controls.OfType<ComboBox>().First(c => c.Top == name.Top).Text = file;
 					f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
 				});
 				browse.PerformClick();
+				Check();
 				string stored = s.Editor.Document.DocumentElement.SelectSingleNode("WebHelpOptions/AboutBox").InnerText;
 				using (Image image = Image.FromStream(new MemoryStream(Convert.FromBase64String(stored))))
 					Assert.Equal(new Size(30, 20), image.Size);
 
-				Tool(s, "Save");
+				Tool<FileSaveCommand>(s);
 				s.Editor.Reopen(new Url(s.SkinPath));
 				page = s.ShowPage<AboutDialogPage>("About");
 				PictureBox preview = Find<PictureBox>(page, "mImage");
@@ -353,7 +307,7 @@ namespace TELTATRO.Tests
 				Find<Button>(page, "mChooseTouchIcon").PerformClick();
 				Assert.Equal("", s.Editor.Document.DocumentElement.SelectSingleNode("WebHelpOptions/AboutBox").InnerText);
 				Assert.Equal(new Size(200, 150), preview.Image.Size);
-				Tool(s, "Undo");
+				Tool<EditUndoCommand>(s);
 				Assert.Equal(new Size(30, 20), preview.Image.Size);
 			}
 		}

@@ -7,6 +7,7 @@ using TELTATRO.AppKit;
 using TELTATRO.CatapultSkinEditorKit;
 using TELTATRO.CoreKit;
 using Xunit;
+using static TELTATRO.Tests.UI;
 using WinApp = System.Windows.Forms.Application;
 
 namespace TELTATRO.Tests
@@ -14,11 +15,6 @@ namespace TELTATRO.Tests
 	/// <summary>The HTML Help Setup page and its dialogs, the classic Styles page and the component Setup pages.</summary>
 	public class HtmlHelpStylesComponentTests
 	{
-		private static T Find<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true)[0];
-		}
-
 		private static T Sync<T>(Control parent, string key) where T : Control
 		{
 			return Find<T>(parent, "sync_attribute_" + key);
@@ -31,43 +27,19 @@ namespace TELTATRO.Tests
 					yield return d;
 		}
 
-		/// <summary>A change the user makes: in the focused control.</summary>
-		private static void Edit(Control c, Action change)
-		{
-			c.Focus();
-			change();
-			WinApp.DoEvents();
-		}
-
-		private static void Click<T>(SampleSkin sample) where T : Command
-		{
-			sample.Editor.ToolStrip.Items.OfType<ToolStripButton>().First(b => b.Tag is T).PerformClick();
-			WinApp.DoEvents();
-		}
-
 		/// <summary>Clicks button, which runs a modal T, and does the user's part in it.</summary>
 		private static void RunModal<T>(Button button, Action<T> act) where T : Form
 		{
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += delegate
-			{
-				// Only this thread's form: other test classes may run at once.
-				T form = WinApp.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !f.InvokeRequired);
-				if (form != null)
-				{
-					timer.Dispose();
-					act(form);
-				}
-			};
-			timer.Start();
+			WhenShown(act);
 			button.PerformClick();
 			WinApp.DoEvents();
+			Check();
 		}
 
 		private static void RedoAndSave(SampleSkin sample)
 		{
-			Click<EditRedoCommand>(sample);
-			Click<FileSaveCommand>(sample);
+			Tool<EditRedoCommand>(sample);
+			Tool<FileSaveCommand>(sample);
 		}
 
 		private static void Close(Form form, bool ok)
@@ -112,7 +84,7 @@ namespace TELTATRO.Tests
 				string expected = "Buttons=Hide|Locate|Back|Forward|Print EnableButtonCaptions=true NavigationPaneWidth=300 true";
 				Assert.Equal(expected, stored(root));
 				Assert.Equal(4, sample.Editor.OperationManager.UndoableOperations.Count());
-				Click<EditUndoCommand>(sample);
+				Tool<EditUndoCommand>(sample);
 				Assert.False(root.HasAttribute("ToolbarInTopic") || inTopic.Checked);
 				RedoAndSave(sample);
 				Assert.Equal(expected, stored(sample.Saved()));
@@ -148,7 +120,7 @@ namespace TELTATRO.Tests
 				Edit(menuBar, () => menuBar.Checked = true);
 				Assert.Equal(new System.Drawing.Size(240, 20), preview.Controls[0].Size);
 				Assert.Equal(24, preview.Controls.OfType<UserControl>().Single().Top);
-				Click<EditUndoCommand>(sample);
+				Tool<EditUndoCommand>(sample);
 				Assert.Equal(1, preview.Controls.Count);
 			}
 		}
@@ -191,7 +163,7 @@ namespace TELTATRO.Tests
 				string stored = string.Join(" ", TocOptions.Select(o => o + "=true").Concat(new[] { "Border=None" }).OrderBy(a => a, StringComparer.Ordinal));
 				Assert.Equal(stored, Attributes(root["Toc"]));
 				Assert.Equal("Set HTML Help TOC Options", sample.Editor.OperationManager.UndoableOperations.Single().Name);
-				Click<EditUndoCommand>(sample);
+				Tool<EditUndoCommand>(sample);
 				Assert.Equal("", Attributes(root["Toc"]));
 				RedoAndSave(sample);
 				Assert.Equal(stored, Attributes(sample.Saved()["Toc"]));
@@ -233,9 +205,9 @@ namespace TELTATRO.Tests
 				});
 				Assert.Equal("BinaryStorage=true", Attributes(root["Index"]));
 				Assert.Equal("Set HTML Help Index Options", operations.UndoableOperations.First().Name);
-				Click<EditUndoCommand>(sample);
+				Tool<EditUndoCommand>(sample);
 				Assert.Equal("", Attributes(root["Index"]));
-				Click<EditUndoCommand>(sample);
+				Tool<EditUndoCommand>(sample);
 				Assert.Equal("Buttons=Hide|Back|Forward|Print", Attributes(root["HtmlHelpOptions"]));
 			}
 		}
@@ -273,7 +245,7 @@ namespace TELTATRO.Tests
 				XmlElement root = sample.Editor.Document.DocumentElement;
 				Assert.Equal("14px", root.SelectSingleNode(path).InnerText);
 				Assert.Equal(1, sample.Editor.Modified);
-				Click<EditUndoCommand>(sample);
+				Tool<EditUndoCommand>(sample);
 				Assert.Null(root.SelectSingleNode(path));
 				Assert.Equal("12px", FontSize(page).Value);
 				RedoAndSave(sample);
@@ -319,7 +291,7 @@ namespace TELTATRO.Tests
 				Edit(combo, () => combo.SelectedItem = combo.Items.Cast<DialogItem>().Single(i => (string)i.Value == chosen));
 				XmlElement document = sample.Editor.Document.DocumentElement;
 				Assert.Equal(chosen, value(document));
-				Click<EditUndoCommand>(sample);
+				Tool<EditUndoCommand>(sample);
 				Assert.Equal(stored + stored, value(document) + shown());
 				RedoAndSave(sample);
 				Assert.Equal(chosen, value(sample.Saved()));
@@ -361,7 +333,7 @@ namespace TELTATRO.Tests
 				Func<XmlElement, string> stored = root => root.GetAttribute("ShowScore") + " " + root.GetAttribute("ShowQuestions");
 				Assert.Equal("false true", stored(sample.Editor.Document.DocumentElement));
 
-				Click<EditUndoCommand>(sample);
+				Tool<EditUndoCommand>(sample);
 				Assert.Equal("false ", stored(sample.Editor.Document.DocumentElement));
 				Assert.Equal("False False Number False False,False,False", TestResults(page));
 				RedoAndSave(sample);

@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -8,6 +7,7 @@ using TELTATRO.AppKit;
 using TELTATRO.CatapultSkinEditorKit;
 using TELTATRO.CoreKit;
 using Xunit;
+using static TELTATRO.Tests.UI;
 using WinApp = System.Windows.Forms.Application;
 
 namespace TELTATRO.Tests
@@ -15,52 +15,9 @@ namespace TELTATRO.Tests
 	/// <summary>The WebHelp Setup, Mobile Options and UI Text pages, as the editor hosts them.</summary>
 	public class SetupLocalizationTests
 	{
-		private static T Find<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true)[0];
-		}
-
-		/// <summary>A change the user makes: in the focused control.</summary>
-		private static void Edit(Control c, Action change)
-		{
-			c.Focus();
-			change();
-			WinApp.DoEvents();
-		}
-
-		private static void Tool(SampleSkin s, string text)
-		{
-			s.Editor.ToolStrip.Items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick();
-			WinApp.DoEvents();
-		}
-
 		private static XmlElement Options(XmlElement root)
 		{
 			return root["WebHelpOptions"];
-		}
-
-		/// <summary>Runs answer on the first shown form that matches, once the modal loop that opens it is running.</summary>
-		private static void WhenShown(Func<Form, bool> match, Action<Form> answer)
-		{
-			Timer timer = new Timer() { Interval = 100 };
-			timer.Tick += delegate
-			{
-				Form form = WinApp.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
-				if (form != null)
-				{
-					timer.Dispose();
-					answer(form);
-				}
-			};
-			timer.Start();
-		}
-
-		/// <summary>A key message (WM_KEYDOWN 0x100, WM_CHAR 0x102) to the control, as the system sends it.</summary>
-		private static void Send(Control c, int msg, Keys key)
-		{
-			Message m = Message.Create(c.Handle, msg, (IntPtr)key, IntPtr.Zero);
-			c.WindowTarget.OnMessage(ref m);
-			WinApp.DoEvents();
 		}
 
 		private static string Items(ComboBox combo)
@@ -92,13 +49,13 @@ namespace TELTATRO.Tests
 				Edit(responsive, () => responsive.Checked = false);
 				Assert.Equal("false", root.GetAttribute("EnableResponsiveOutput"));
 				Assert.False(tablet.Enabled);
-				Tool(s, "Undo");
+				Tool<EditUndoCommand>(s);
 				Assert.Equal("true", root.GetAttribute("EnableResponsiveOutput"));
 				Assert.True(responsive.Checked && tablet.Enabled);
-				Tool(s, "Redo");
+				Tool<EditRedoCommand>(s);
 				Assert.False(responsive.Checked || tablet.Enabled);
 
-				Tool(s, "Save");
+				Tool<FileSaveCommand>(s);
 				Assert.Equal("false", s.Saved().GetAttribute("EnableResponsiveOutput"));
 				Assert.Equal("Right", Options(s.Saved()).GetAttribute("NavigationPanePosition"));
 				s.Editor.Reopen(new Url(s.SkinPath));
@@ -174,9 +131,10 @@ namespace TELTATRO.Tests
 				TextBox id = Find<TextBox>(page, "sync_attribute_SkinID");
 				PropertiesPaneView view = (PropertiesPaneView)s.Editor.PaneView;
 				bool warned = false;
-				WhenShown(f => f.Modal, f => { warned = true; f.Close(); });
+				WhenShown<Form>(f => f.Modal, f => { warned = true; f.Close(); });
 				Edit(id, () => id.Text = "my skin");
 				Leave(s);
+				Check();
 				Assert.True(warned);
 				Assert.Same(page, view.SelectedPage);
 				Assert.True(id.Focused);
@@ -201,9 +159,9 @@ namespace TELTATRO.Tests
 				list.KeyDown += (sender, e) => passed += e.SuppressKeyPress ? "" : e.KeyCode + " ";
 				Edit(list, () => list.SelectedIndex = 0);
 				foreach (Keys key in new[] { Keys.Right, Keys.Delete, Keys.D7, Keys.F7, Keys.Down, Keys.Up, Keys.Space })
-					Send(list, 0x100, key);
+					Send(list, 0x100, (int)key);
 				// The character the space bar's key-down gives ticks the item.
-				Send(list, 0x102, Keys.Space);
+				Send(list, 0x102, (int)Keys.Space);
 				Assert.Equal("Down Up Space ", passed);
 				Assert.Equal("Toolbar", s.Editor.Document.DocumentElement.GetAttribute("BrowserSetup"));
 
@@ -223,20 +181,22 @@ namespace TELTATRO.Tests
 				Button pick = Find<Button>(page, "button1");
 				ComboBox logo = Find<ComboBox>(page, "sync_attribute_LogoUrl");
 				string topic = Path.Combine(s.ProjectFolder, "Content", "Welcome.htm");
-				WhenShown(f => f.Text == "Select Topic", f => f.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick());
+				WhenShown<Form>(f => f.Text == "Select Topic", f => f.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick());
 				pick.PerformClick();
+				Check();
 				Assert.Equal("", logo.Text);
 				Assert.False(s.Editor.OperationManager.CanUndo);
 
-				WhenShown(f => f.Text == "Select Topic", f =>
+				WhenShown<Form>(f => f.Text == "Select Topic", f =>
 				{
 					f.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = topic;
 					f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
 				});
 				pick.PerformClick();
+				Check();
 				Assert.Equal("../Content/Welcome.htm", logo.Text);
 				Assert.Equal("../Content/Welcome.htm", s.Editor.Document.DocumentElement.GetAttribute("LogoUrl"));
-				Tool(s, "Undo");
+				Tool<EditUndoCommand>(s);
 				Assert.Equal("", logo.Text);
 				Assert.False(s.Editor.Document.DocumentElement.HasAttribute("LogoUrl"));
 			}
@@ -254,10 +214,10 @@ namespace TELTATRO.Tests
 
 				Edit(toc, () => toc.Checked = false);
 				Assert.Equal("false", s.Editor.Document.DocumentElement.GetAttribute("EnableSubItemsToc"));
-				Tool(s, "Undo");
+				Tool<EditUndoCommand>(s);
 				Assert.True(toc.Checked);
-				Tool(s, "Redo");
-				Tool(s, "Save");
+				Tool<EditRedoCommand>(s);
+				Tool<FileSaveCommand>(s);
 				Assert.Equal("false", s.Saved().GetAttribute("EnableSubItemsToc"));
 				s.Editor.Reopen(new Url(s.SkinPath));
 				Assert.False(Find<CheckBox>(s.ShowPage<WebHelpMobileSetupDialogPage>("WebHelpMobileSetup"), "sync_attribute_EnableSubItemsToc").Checked);
@@ -304,12 +264,12 @@ namespace TELTATRO.Tests
 				Assert.Equal("Start", Strings(s, "en-us"));
 				Assert.Single(s.Editor.OperationManager.UndoableOperations);
 				Assert.NotEqual(0, s.Editor.Modified);
-				Tool(s, "Undo");
+				Tool<EditUndoCommand>(s);
 				Assert.Equal("", Strings(s, "en-us"));
 				// The grid shows the undone text when the page is shown again.
 				s.ShowPage<Dialog>("Toolbar");
 				Assert.Equal("Home", ValueCell(Grid(s), "Toolbar Item.Home").Value);
-				Tool(s, "Redo");
+				Tool<EditRedoCommand>(s);
 
 				Edit(language, () => language.SelectedItem = language.Items.Cast<DialogItem>().First(i => (string)i.Value == "fr-fr"));
 				Assert.Equal("Home", ValueCell(grid, "Toolbar Item.Home").Value);
@@ -317,7 +277,7 @@ namespace TELTATRO.Tests
 				Assert.Equal("Start", Strings(s, "en-us"));
 				Assert.Equal("Accueil", Strings(s, "fr-fr"));
 
-				Tool(s, "Save");
+				Tool<FileSaveCommand>(s);
 				XmlElement strings = s.Saved()["Strings"];
 				Assert.Equal("Start", strings.SelectSingleNode("Stylesheet[@lang='en-us']").InnerText);
 				Assert.Equal("Accueil", strings.SelectSingleNode("Stylesheet[@lang='fr-fr']").InnerText);
@@ -341,12 +301,13 @@ namespace TELTATRO.Tests
 				grid.ClearSelection();
 				ValueCell(grid, "Toolbar Item.Home").Selected = true;
 				grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["StyleName"].Value == "Toolbar Item.Print").Cells["StyleName"].Selected = true;
-				WhenShown(f => f.GetType().Name == "SelectVariableDialog", f =>
+				WhenShown<Form>(f => f.GetType().Name == "SelectVariableDialog", f =>
 				{
 					f.Controls.OfType<ListView>().First().Items.Cast<ListViewItem>().First(i => i.Text == "ProductName").Selected = true;
 					((Button)f.AcceptButton).PerformClick();
 				});
 				Find<Button>(page, "mInsertVariableButton").PerformClick();
+				Check();
 				Assert.Equal("$(ProductName)", ValueCell(grid, "Toolbar Item.Home").Value);
 				Assert.Equal("$(ProductName)", ValueCell(grid, "Toolbar Item.Print").Value);
 				Assert.Equal("Back", ValueCell(grid, "Toolbar Item.Back").Value);

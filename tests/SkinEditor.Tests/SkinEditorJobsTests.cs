@@ -11,6 +11,7 @@ using TELTATRO.CommonInterfacesKit;
 using TELTATRO.CoreKit;
 using TELTATRO.FileBrowserApi;
 using Xunit;
+using static TELTATRO.Tests.UI;
 using WinApp = System.Windows.Forms.Application;
 
 namespace TELTATRO.Tests
@@ -18,22 +19,6 @@ namespace TELTATRO.Tests
 	/// <summary>The skin editor's own jobs, through CatapultSkinEditor as the start opens it.</summary>
 	public class SkinEditorJobsTests
 	{
-		private static T Find<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true)[0];
-		}
-
-		private static ToolStripButton Button<T>(SampleSkin s) where T : Command
-		{
-			return s.Editor.ToolStrip.Items.OfType<ToolStripButton>().First(b => b.Tag is T);
-		}
-
-		private static void Tool<T>(SampleSkin s) where T : Command
-		{
-			Button<T>(s).PerformClick();
-			WinApp.DoEvents();
-		}
-
 		private static XmlElement Root(SampleSkin s)
 		{
 			return s.Editor.Document.DocumentElement;
@@ -44,22 +29,6 @@ namespace TELTATRO.Tests
 		{
 			File.WriteAllText(s.SkinPath, change(File.ReadAllText(s.SkinPath)));
 			s.Editor.Reopen(new Url(s.SkinPath));
-		}
-
-		/// <summary>Answers the modal form of type T once its loop runs.</summary>
-		private static void WhenShown<T>(Action<T> answer) where T : Form
-		{
-			Timer timer = new Timer() { Interval = 50 };
-			timer.Tick += delegate
-			{
-				T form = WinApp.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-				if (form != null)
-				{
-					timer.Dispose();
-					answer(form);
-				}
-			};
-			timer.Start();
 		}
 
 		/// <summary>Types a value into a row of the Localization page's strings grid, as one edit.</summary>
@@ -121,7 +90,7 @@ namespace TELTATRO.Tests
 				Assert.Equal("Mine", root.SelectSingleNode("Stylesheet/Style/StyleClass/@Name").Value);
 				Assert.Equal(1, root.SelectNodes("Stylesheet/Style/StyleClass").Count);
 				Assert.Equal(4, s.Editor.Modified);
-				Assert.True(Button<FileSaveCommand>(s).Enabled);
+				Assert.True(Button<FileSaveCommand>(s.Editor).Enabled);
 				Assert.Equal("Removed Topic Comments and Recent Comments panes from the skin.", s.Editor.ToolStrip.Items.Cast<ToolStripItem>().Last().Text);
 				Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(s.Editor.TempResources.AddFile("a.png").ToFileSystemPath()));
 				Assert.False(firstTemp.DoesDirectoryExist());
@@ -139,7 +108,7 @@ namespace TELTATRO.Tests
 				XmlElement saved = s.Saved();
 				Assert.Equal("2", saved.GetAttribute("Version"));
 				Assert.Equal("Start", saved.SelectSingleNode("Strings/Stylesheet[@lang='en-us']/Stylesheet/Style[@Name='ToolbarItem']/StyleClass[@Name='Home']/Properties/Property[@Name='Tooltip']").InnerText);
-				Assert.False(Button<FileSaveCommand>(s).Enabled);
+				Assert.False(Button<FileSaveCommand>(s.Editor).Enabled);
 
 				// A language whose strings are all gone loses its block.
 				Tool<EditUndoCommand>(s);
@@ -192,15 +161,15 @@ namespace TELTATRO.Tests
 				WinApp.DoEvents();
 				Assert.Equal("New", Root(s).GetAttribute("Title"));
 				Assert.Equal(2, s.Editor.Modified);
-				Assert.False(Button<EditRedoCommand>(s).Enabled);
+				Assert.False(Button<EditRedoCommand>(s.Editor).Enabled);
 
 				Tool<EditUndoCommand>(s);
 				Assert.Equal("TOC|Index|Glossary|BrowseSequences", Root(s).GetAttribute("Tabs"));
 				Tool<EditUndoCommand>(s);
 				Assert.Equal("$(CompanyName) WebHelp", title.Text);
 				Assert.Equal(0, s.Editor.Modified);
-				Assert.False(Button<EditUndoCommand>(s).Enabled);
-				Assert.False(Button<FileSaveCommand>(s).Enabled);
+				Assert.False(Button<EditUndoCommand>(s.Editor).Enabled);
+				Assert.False(Button<FileSaveCommand>(s.Editor).Enabled);
 
 				Tool<EditRedoCommand>(s);
 				Tool<EditRedoCommand>(s);
@@ -297,6 +266,7 @@ namespace TELTATRO.Tests
 					((Button)f.AcceptButton).PerformClick();
 				});
 				Find<Button>(page, "mAddClass").PerformClick();
+				Check();
 				XmlNode added = Root(s).SelectSingleNode("Stylesheet/Style[@Name='ToolbarItem']/StyleClass[@Name='Chat']");
 				Assert.Equal("Default:no-repeat,center center|Hover:no-repeat,center center|Pressed:no-repeat,center center",
 					string.Join("|", added.SelectNodes("Properties").Cast<XmlElement>().Select(p => p.GetAttribute("Medium") + ":" + p["Property"].InnerText + "," + p.LastChild.InnerText)));
@@ -324,6 +294,7 @@ namespace TELTATRO.Tests
 					((Button)f.CancelButton).PerformClick();
 				});
 				Find<Button>(page, "mAddClass").PerformClick();
+				Check();
 				Assert.Null(Root(s).SelectSingleNode("Stylesheet/Style/StyleClass[@Name='Other']"));
 				Assert.Equal(1, s.Editor.OperationManager.UndoableOperations.Count());
 			}

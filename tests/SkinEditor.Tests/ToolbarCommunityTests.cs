@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
@@ -6,6 +5,7 @@ using TELTATRO.AppKit;
 using TELTATRO.CatapultSkinEditorKit;
 using TELTATRO.CoreKit;
 using Xunit;
+using static TELTATRO.Tests.UI;
 
 namespace TELTATRO.Tests
 {
@@ -13,13 +13,6 @@ namespace TELTATRO.Tests
 	{
 		private const string FrameDefaults = "Home|Back|Forward|Stop|Refresh|Separator|Print";
 		private const string TopicDefaults = "PreviousTopic|NextTopic|Separator|ExpandAll|CollapseAll|Separator|Print";
-
-		private static Exception sError;
-
-		private static T Find<T>(Control page, string name) where T : Control
-		{
-			return (T)page.Controls.Find(name, true)[0];
-		}
 
 		private static string Rows(Control page, string grid)
 		{
@@ -42,45 +35,9 @@ namespace TELTATRO.Tests
 			b.PerformClick();
 		}
 
-		private static void Tool<T>(SampleSkin sample) where T : Command
-		{
-			sample.Editor.ToolStrip.Items.OfType<ToolStripButton>().First(b => b.Tag is T).PerformClick();
-		}
-
 		private static XmlElement Element(SampleSkin sample, string name)
 		{
 			return sample.Editor.Document.DocumentElement[name];
-		}
-
-		/// <summary>Runs act on the modal form of type T once it is open; errors are thrown again by Check.</summary>
-		private static void WhenOpen<T>(Action<T> act) where T : Form
-		{
-			Timer timer = new Timer() { Interval = 50 };
-			timer.Tick += delegate
-			{
-				T form = System.Windows.Forms.Application.OpenForms.OfType<T>().FirstOrDefault();
-				if (form == null || !form.Visible)
-					return;
-				timer.Dispose();
-				try
-				{
-					act(form);
-				}
-				catch (Exception ex)
-				{
-					sError = ex;
-					form.Close();
-				}
-			};
-			timer.Start();
-		}
-
-		private static void Check()
-		{
-			Exception ex = sError;
-			sError = null;
-			if (ex != null)
-				throw new Exception("in the dialog", ex);
 		}
 
 		private static void Accept(Form form)
@@ -188,7 +145,7 @@ namespace TELTATRO.Tests
 				Pick(page, "mButtons");
 				Click(page, "mAddSeparator");
 				Assert.Equal("Separator|" + defaults, Element(sample, element).GetAttribute("Buttons"));
-				WhenOpen<ToolbarScriptDialog>(d =>
+				WhenShown<ToolbarScriptDialog>(d =>
 				{
 					d.Script.Text = "init();";
 					Accept(d);
@@ -214,7 +171,7 @@ namespace TELTATRO.Tests
 			{
 				ToolbarDialogPage topic = sample.ShowPage<ToolbarDialogPage>("TopicToolbar");
 				ToolbarDialogPage page = sample.ShowPage<ToolbarDialogPage>("Toolbar");
-				WhenOpen<NewClassDialog>(d =>
+				WhenShown<NewClassDialog>(d =>
 				{
 					d.Controls.OfType<TextBox>().First().Text = "Chat";
 					Accept(d);
@@ -250,7 +207,7 @@ namespace TELTATRO.Tests
 				dialog.SkinUrl = new Url(sample.SkinPath);
 				dialog.CurrentValue = "Home Print";
 				string available = null;
-				WhenOpen<EditToolbarDialog>(d =>
+				WhenShown<EditToolbarDialog>(d =>
 				{
 					available = Rows(d, "mAll");
 					Pick(d, "mAll", "Feedback");
@@ -282,7 +239,7 @@ namespace TELTATRO.Tests
 				dialog.SkinUrl = new Url(sample.SkinPath);
 				dialog.CurrentValue = "inherit";
 				string selected = null;
-				WhenOpen<EditToolbarDialog>(d =>
+				WhenShown<EditToolbarDialog>(d =>
 				{
 					selected = Rows(d, "mButtons");
 					Pick(d, "mAll", "Home");
