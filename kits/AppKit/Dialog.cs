@@ -30,6 +30,7 @@ namespace TELTATRO.AppKit
 		private bool mLocalized;
 		private int mLoading;
 		private int mUpdateUISuspended;
+		private bool mQuiet;
 		private ToolTip mToolTip;
 		private Registry mRegistry;
 		private object mElement;
@@ -327,8 +328,7 @@ namespace TELTATRO.AppKit
 			if (Visible && !IsDisposed)
 			{
 				AssureInit();
-				OnDialogVisible(e);
-				OnDialogActivated(e);
+				DialogShown();
 			}
 		}
 
@@ -343,6 +343,13 @@ namespace TELTATRO.AppKit
 		{
 			hevent.Handled = ShowHelpTopic(this, HelpSystemCSHID);
 			base.OnHelpRequested(hevent);
+		}
+
+		/// <summary>What each showing of the dialog runs.</summary>
+		internal void DialogShown()
+		{
+			OnDialogVisible(EventArgs.Empty);
+			OnDialogActivated(EventArgs.Empty);
 		}
 
 		private void AssureInit()
@@ -366,6 +373,20 @@ namespace TELTATRO.AppKit
 			CancelEventArgs ce = new CancelEventArgs();
 			OnValidateInput(ce);
 			return !ce.Cancel;
+		}
+
+		/// <summary>Runs OnValidateInput without warning the user or moving the focus; false when the dialog would cancel.</summary>
+		private bool ValidateQuietly()
+		{
+			UA.Quiet = mQuiet = true;
+			try
+			{
+				return ValidateInput();
+			}
+			finally
+			{
+				UA.Quiet = mQuiet = false;
+			}
 		}
 
 		private void Accept()
@@ -467,12 +488,12 @@ namespace TELTATRO.AppKit
 				}
 				else if (c is NumericUpDown)
 				{
-					((NumericUpDown)c).ValueChanged += delegate { Changed(c, c.ContainsFocus); };
+					((NumericUpDown)c).ValueChanged += delegate { Changed(c, c.ContainsFocus || Pressed(c)); };
 					HookCommitOnLeave(c);
 				}
 				else if (c is CssNumericUpDown)
 				{
-					((CssNumericUpDown)c).ValueChanged += delegate { Changed(c, c.ContainsFocus); };
+					((CssNumericUpDown)c).ValueChanged += delegate { Changed(c, c.ContainsFocus || Pressed(c)); };
 					HookCommitOnLeave(c);
 				}
 				else if (c is AnchorsControl)
@@ -493,6 +514,12 @@ namespace TELTATRO.AppKit
 					Hook(c);
 				}
 			}
+		}
+
+		/// <summary>True while the user presses a part of c: a spin button holds the mouse capture, and under Mono it does not focus the box.</summary>
+		private static bool Pressed(Control c)
+		{
+			return c.Capture || c.Controls.Cast<Control>().Any(Pressed);
 		}
 
 		private void HookCommitOnLeave(Control c)
@@ -528,11 +555,14 @@ namespace TELTATRO.AppKit
 			UpdateUI(c);
 		}
 
-		/// <summary>Stores a user's change of a bound control as an operation, when an editor takes it.</summary>
+		/// <summary>
+		/// Stores a user's change of a bound control as an operation, when an editor takes it and the page would
+		/// accept its input; a refused value is stored nothing, and leaving the page or OK warns of it.
+		/// </summary>
 		private void Commit(Control c)
 		{
 			DialogPropertyPath path = GetSyncName(c);
-			if (mLoading == 0 && path != null && !PreviewMode && RootDialog.OperationOriginator != null)
+			if (mLoading == 0 && path != null && !PreviewMode && RootDialog.OperationOriginator != null && ValidateQuietly())
 				RunOperation(c);
 		}
 
@@ -695,13 +725,23 @@ namespace TELTATRO.AppKit
 			return RunOperation(path.ToString(), value, "Set " + path[path.Count - 1]);
 		}
 
-		/// <summary>Sets the '_'-joined key to value (null clears it) as one undoable operation.</summary>
+		/// <summary>
+		/// Sets the '_'-joined key to value (null clears it) as one undoable operation; false when the key holds
+		/// value already: in the editor's open operation when that sets the key (the last value written wins), else in the bag.
+		/// </summary>
 		protected bool RunOperation(string key, object value, string operationName)
 		{
 			string text = ToText(value);
 			PropertyBag root = RootDialog.PropertyBag;
 			PropertyPath path = new DialogPropertyPath(key);
-			if (text == ToText(root[path.ToString(root.Delimiter)]))
+			object current = root[path.ToString(root.Delimiter)];
+			PropertiesEditor editor = FindCallerEditor() as PropertiesEditor;
+			Operation op = editor == null ? null : editor.OperationManager.CurrentOperation;
+			if (op != null)
+				foreach (PropertyBag queued in op.Changes.OfType<PropertyChange>().Select(change => change.PropertyBag))
+					if (queued.ContainsKey(path.ToString(queued.Delimiter)))
+						current = queued[path.ToString(queued.Delimiter)];
+			if (text == ToText(current))
 				return false;
 			PropertyBag bag = new PropertyBag(DialogPropertyPath.Delimiter);
 			bag[key] = text;
@@ -842,6 +882,8 @@ namespace TELTATRO.AppKit
 
 		protected void ShowValidationError(Control c)
 		{
+			if (mQuiet)
+				return;
 			c.Focus();
 			if (c is TextBoxBase)
 				((TextBoxBase)c).SelectAll();
@@ -871,7 +913,8 @@ namespace TELTATRO.AppKit
 
 		/// <summary>
 		/// A small help button beside target, on side, in owner (target's parent when null). It is placed again
-		/// each time owner lays out, so it stays beside a target that moved (groups shown or hidden later).
+		/// each time owner lays out, so it stays beside a target that moved (groups shown or hidden later), and it
+		/// is shown only while the target is.
 		/// </summary>
 		protected QuickHelpFlatButton CreateQuickHelpButton(Control target, AnchorStyles side, Control owner = null, int offset = 0)
 		{
@@ -887,6 +930,10 @@ namespace TELTATRO.AppKit
 			};
 			place(null, null);
 			parent.Layout += place;
+			EventHandler show = delegate { button.Visible = target.Visible; };
+			for (Control p = target; p != parent && p != null; p = p.Parent)
+				p.VisibleChanged += show;
+			show(null, null);
 			button.Anchor = AnchorStyles.Top | (side == AnchorStyles.Right && (target.Anchor & AnchorStyles.Right) != 0 ? AnchorStyles.Right : AnchorStyles.Left);
 			parent.Controls.Add(button);
 			button.BringToFront();

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Xml;
 using TELTATRO.XmlKit;
 
@@ -48,6 +49,19 @@ namespace TELTATRO.AppKit
 		{
 			foreach (Dialog page in PropertiesDialog.Pages)
 				page.ValidateChildren();
+		}
+
+		/// <summary>
+		/// After an undo or redo the shown pages are refreshed as when shown again: not every change is one they
+		/// follow by path (the UI Text grid shows the language stylesheets).
+		/// </summary>
+		public override bool OnCommand(CommandContext cc)
+		{
+			bool handled = base.OnCommand(cc);
+			if (!cc.InUpdate && (cc.Command is EditUndoCommand || cc.Command is EditRedoCommand))
+				foreach (Dialog page in PropertiesDialog.Pages.Where(p => p.Visible))
+					page.DialogShown();
+			return handled;
 		}
 
 		/// <summary>The value shown for a property the document lacks.</summary>

@@ -7,6 +7,9 @@ namespace TELTATRO.AppKit
 	{
 		private static string mMessage;
 
+		/// <summary>While set, nothing is shown: a dialog asks its validation whether it would pass.</summary>
+		internal static bool Quiet;
+
 		public static void Format(string format, params object[] args)
 		{
 			mMessage = args.Length == 0 ? format : string.Format(format, args);
@@ -24,7 +27,8 @@ namespace TELTATRO.AppKit
 
 		private static void Report(MessageBoxIcon icon)
 		{
-			MessageBox.Show(mMessage, System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, icon);
+			if (!Quiet)
+				MessageBox.Show(mMessage, System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, icon);
 		}
 	}
 }

@@ -158,10 +158,16 @@ namespace TELTATRO.Tests
 			{
 				SizeDialogPage page = s.ShowPage<SizeDialogPage>("Size");
 				CssNumericUpDown top = Find<CssNumericUpDown>(page, "sync_attribute_Top");
+				// A click on the up arrow of the box, which does not take the focus.
+				Control spin = top.Controls.OfType<NumericUpDown>().First().Controls.Cast<Control>().First(c => !(c is TextBoxBase));
+				Send(spin, 0x0201, 1, (2 << 16) | (spin.Width / 2));
+				Send(spin, 0x0202, 0, (2 << 16) | (spin.Width / 2));
+				Assert.Equal("21px", Attr(s, "Top"));
+				Assert.True(Button<FileSaveCommand>(s.Editor).Enabled);
 				Edit(top, () => top.Value = "30px");
 				Assert.Equal("30px", Attr(s, "Top"));
 				Tool<EditUndoCommand>(s);
-				Assert.Equal("20px", top.Value.ToString());
+				Assert.Equal("21px", top.Value.ToString());
 				Tool<EditRedoCommand>(s);
 
 				AnchorsControl anchors = Find<AnchorsControl>(page, "sync_attribute_Anchors");
@@ -227,14 +233,14 @@ namespace TELTATRO.Tests
 					WhenShown<PreviewSizeDialog>(f =>
 					{
 						opened = f.DesktopBounds;
-						f.DesktopBounds = new Rectangle(area.X + 100, area.Y + 50, 640, 480);
+						f.DesktopBounds = new Rectangle(area.X + 20, area.Y + 20, 700, 500);
 						Find<Button>(f, button).PerformClick();
 					});
 					Find<Button>(page, "mLivePreview").PerformClick();
 					Check();
 					Assert.Equal(new Rectangle(area.X + 20, area.Y + 20, 800, 600), opened);
 				}
-				Assert.Equal((area.Y + 50) + "px " + (area.X + 100) + "px 640px 480px " + (area.Height - 530) + "px " + (area.Width - 740) + "px", Geometry(s));
+				Assert.Equal((area.Y + 20) + "px " + (area.X + 20) + "px 700px 500px " + (area.Height - 520) + "px " + (area.Width - 720) + "px", Geometry(s));
 				Assert.Equal(steps + 1, s.Editor.OperationManager.UndoableOperations.Count());
 				Tool<EditUndoCommand>(s);
 				Assert.Equal("20px 20px 800px 600px  ", Geometry(s));

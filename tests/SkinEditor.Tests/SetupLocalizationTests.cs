@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -67,12 +69,12 @@ namespace TELTATRO.Tests
 			}
 		}
 
-		/// <summary>Which groups the page shows, the pane positions it offers and the Skin ID it starts with.</summary>
+		/// <summary>Which groups the page shows, the pane positions it offers, the Skin ID it starts with and how many quick-help buttons it shows.</summary>
 		[Theory]
-		[InlineData("HTML5.skin", "mPaneSizePanel mHideNavigationOnStartupPanel mBrowserSettings mTopicSettings mResponsiveOutputSettings mSkinSettings mMicroContentSettings", "Left,Right", "Sample")]
-		[InlineData("WebHelp.skin", "mPaneSizePanel mExcludeAccordionPanel mHideNavigationOnStartupPanel mVisibleAccordionItemsPanel mBrowserSettings mTopicSettings", "Left,Right,Top,Bottom", "WebHelp")]
-		[InlineData("TopNavigation.skin", "mMainMenuPanel mOffCanvasMenuStylePanel mEnableStickyHeaderPanel mMenuLevelsToShowPanel logoSettingPanel mTocSettings mSkinSettings mMicroContentSettings mProxySettings", "None,Left,Right", "TopNavigation")]
-		public void GroupsFollowTheSkinAndComponentType(string skin, string shown, string positions, string skinId)
+		[InlineData("HTML5.skin", "mPaneSizePanel mHideNavigationOnStartupPanel mBrowserSettings mTopicSettings mResponsiveOutputSettings mSkinSettings mMicroContentSettings", "Left,Right", "Sample", 3)]
+		[InlineData("WebHelp.skin", "mPaneSizePanel mExcludeAccordionPanel mHideNavigationOnStartupPanel mVisibleAccordionItemsPanel mBrowserSettings mTopicSettings", "Left,Right,Top,Bottom", "WebHelp", 2)]
+		[InlineData("TopNavigation.skin", "mMainMenuPanel mOffCanvasMenuStylePanel mEnableStickyHeaderPanel mMenuLevelsToShowPanel logoSettingPanel mTocSettings mSkinSettings mMicroContentSettings mProxySettings", "None,Left,Right", "TopNavigation", 2)]
+		public void GroupsFollowTheSkinAndComponentType(string skin, string shown, string positions, string skinId, int quickHelp)
 		{
 			string[] groups = { "mMainMenuPanel", "mPaneSizePanel", "mOffCanvasMenuStylePanel", "mEnableStickyHeaderPanel", "mMenuLevelsToShowPanel",
 				"mExcludeAccordionPanel", "mHideNavigationOnStartupPanel", "mVisibleAccordionItemsPanel", "logoSettingPanel", "mBrowserSettings",
@@ -83,6 +85,9 @@ namespace TELTATRO.Tests
 				Assert.Equal(shown, string.Join(" ", groups.Where(g => Find<Control>(page, g).Visible)));
 				Assert.Equal(positions, Items(Find<ComboBox>(page, "sync_attribute_WebHelpOptions_NavigationPanePosition")));
 				Assert.Equal(skinId, Find<TextBox>(page, "sync_attribute_SkinID").Text);
+				Func<Control, IEnumerable<Control>> all = null;
+				all = c => c.Controls.Cast<Control>().SelectMany(child => all(child).Concat(new[] { child }));
+				Assert.Equal(quickHelp, all(page).OfType<QuickHelpButton>().Count(b => b.Visible));
 			}
 		}
 
@@ -138,6 +143,7 @@ namespace TELTATRO.Tests
 				Assert.True(warned);
 				Assert.Same(page, view.SelectedPage);
 				Assert.True(id.Focused);
+				Assert.Equal("Sample", s.Editor.Document.DocumentElement.GetAttribute("SkinID"));
 
 				Edit(id, () => id.Text = "MySkin");
 				Leave(s);
@@ -266,10 +272,9 @@ namespace TELTATRO.Tests
 				Assert.NotEqual(0, s.Editor.Modified);
 				Tool<EditUndoCommand>(s);
 				Assert.Equal("", Strings(s, "en-us"));
-				// The grid shows the undone text when the page is shown again.
-				s.ShowPage<Dialog>("Toolbar");
-				Assert.Equal("Home", ValueCell(Grid(s), "Toolbar Item.Home").Value);
+				Assert.Equal("Home", ValueCell(grid, "Toolbar Item.Home").Value);
 				Tool<EditRedoCommand>(s);
+				Assert.Equal("Start", ValueCell(grid, "Toolbar Item.Home").Value);
 
 				Edit(language, () => language.SelectedItem = language.Items.Cast<DialogItem>().First(i => (string)i.Value == "fr-fr"));
 				Assert.Equal("Home", ValueCell(grid, "Toolbar Item.Home").Value);
