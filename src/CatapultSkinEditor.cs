@@ -1004,7 +1004,8 @@ namespace TELTATRO.CatapultSkinEditorKit
             base.OnFileRenamedOutside(e);
             UrlList fromList = new UrlList(e.OldFullPath);
             UrlList toList = new UrlList(e.FullPath);
-            RenameLinks(fromList, toList);
+            if (RenameLinks(fromList, toList) > 0)
+                ShowAsDirty();
         }
 
         public override void OnFileSystemChangedOutside(FileSystemEventArgs e)

@@ -466,7 +466,7 @@ namespace TELTATRO.AppKit
 						// The new state is committed after the event.
 						if (mLoading == 0)
 						{
-							bool user = c.Focused;
+							bool user = c.Focused || Pressed(c);
 							BeginInvoke((MethodInvoker)delegate { Changed(c, user); });
 						}
 					};

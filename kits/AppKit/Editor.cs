@@ -354,10 +354,28 @@ namespace TELTATRO.AppKit
 
 		public virtual void OnFileSystemChangedOutside(FileSystemEventArgs e)
 		{
+			AskToReload(e.FullPath);
 		}
 
+		/// <summary>A file renamed onto this editor's own file (as editors save) changes it as well.</summary>
 		public virtual void OnFileRenamedOutside(RenamedEventArgs e)
 		{
+			AskToReload(e.FullPath);
+		}
+
+		/// <summary>
+		/// When path is this editor's own file, written after OpenTime, the user chooses: Yes reloads it, No keeps
+		/// the open document and is not asked about this change again.
+		/// </summary>
+		private void AskToReload(string path)
+		{
+			DateTime written = CurrentUrl == null ? DateTime.MinValue : CurrentUrl.GetLastWriteTime();
+			if (written <= OpenTime || !Url.EqualPaths(new Url(path), CurrentUrl))
+				return;
+			OpenTime = written;
+			if (MessageBox.Show(string.Format("{0} was changed outside the program. Reload it?", CurrentUrl.Name),
+				System.Windows.Forms.Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+				Reopen(CurrentUrl);
 		}
 
 		/// <summary>A file-set operation of the project (such as a rename), on the UI thread.</summary>

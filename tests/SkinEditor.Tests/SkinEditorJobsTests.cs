@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -321,6 +322,69 @@ namespace TELTATRO.Tests
 				Tool<EditUndoCommand>(s);
 				Assert.Equal("../Content/Start.htm", Root(s).GetAttribute("LogoUrl"));
 				Assert.Equal("../Content/Start.htm", logo.Text);
+			}
+		}
+
+		/// <summary>Handles the events of the project's watcher until done, for ten seconds at most.</summary>
+		private static void Pump(Func<bool> done, double seconds = 10)
+		{
+			for (DateTime end = DateTime.Now.AddSeconds(seconds); !done() && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+				WinApp.DoEvents();
+		}
+
+		/// <summary>Answers the next modal question with the button of that text, and counts it.</summary>
+		private static void Answer(string button, Action asked)
+		{
+			WhenShown<Form>(f => f.Modal, f => { asked(); f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick(); });
+		}
+
+		[Fact]
+		public void TheSkinChangedOutsideIsReloadedWhenTheUserSaysSo()
+		{
+			using (SampleSkin s = new SampleSkin("HTML5.skin"))
+			{
+				ComboBox title = Find<ComboBox>(s.ShowPage<AppearanceDialogPage>("Basic"), "sync_attribute_Title");
+				int asked = 0;
+				Answer("No", () => asked++);
+				Edit(title, () => title.Text = "Own");
+				s.Editor.EndEditing();
+				Tool<FileSaveCommand>(s);
+				Pump(() => false, 1.5);
+				Assert.Equal(0, asked);
+
+				File.WriteAllText(s.SkinPath, File.ReadAllText(s.SkinPath).Replace("Title=\"Own\"", "Title=\"Outside\""));
+				Pump(() => asked == 1);
+				Check();
+				Assert.Equal(1, asked);
+				Assert.Equal("Own", title.Text);
+
+				Answer("Yes", () => asked++);
+				File.WriteAllText(s.SkinPath, File.ReadAllText(s.SkinPath).Replace("Title=\"Outside\"", "Title=\"Again\""));
+				Pump(() => asked == 2);
+				Check();
+				Assert.Equal("Again", Find<ComboBox>(s.ShowPage<AppearanceDialogPage>("Basic"), "sync_attribute_Title").Text);
+			}
+		}
+
+		[Fact]
+		public void ALinkedFileRenamedOutsideIsSavedAsTheNewLink()
+		{
+			using (SampleSkin s = new SampleSkin("HTML5.skin"))
+			{
+				ComboBox logo = Find<ComboBox>(s.ShowPage<WebHelpSetupDialogPage>("WebHelpSetup"), "sync_attribute_LogoUrl");
+				string content = Path.Combine(s.ProjectFolder, "Content");
+				// Renamed as a user does: Mono's File.Move reaches the watcher as a new file and a deleted one.
+				Action<string, string> mv = (from, to) => Process.Start("mv", Path.Combine(content, from) + " " + Path.Combine(content, to)).WaitForExit();
+				File.WriteAllText(Path.Combine(content, "Other.htm"), "");
+				mv("Other.htm", "Another.htm");
+				Pump(() => false, 1.5);
+				Assert.False(Button<FileSaveCommand>(s.Editor).Enabled);
+
+				mv("Welcome.htm", "Start.htm");
+				Pump(() => logo.Text == "../Content/Start.htm");
+				Assert.True(Button<FileSaveCommand>(s.Editor).Enabled);
+				Tool<FileSaveCommand>(s);
+				Assert.Equal("../Content/Start.htm", s.Saved().GetAttribute("LogoUrl"));
 			}
 		}
 
