@@ -12,7 +12,8 @@ namespace TELTATRO.SkinEditorHost
 	/// <summary>
 	/// The host example: it does the host's part for one skin file. It opens the skin's project (the nearest
 	/// folder above the skin that holds Project.xml), hands in the help stand-in as the editor's parent, opens
-	/// the skin in a CatapultSkinEditor and shows the editor's tool strip and pages in a window.
+	/// the skin in a CatapultSkinEditor with the image picker stand-in as its ServiceProvider, and shows the editor's
+	/// tool strip and pages in a window, where Ctrl+S saves.
 	/// </summary>
 	public static class Program
 	{
@@ -45,7 +46,7 @@ namespace TELTATRO.SkinEditorHost
 			HelpHostEditor host = new HelpHostEditor() { ProjectRootUrl = projectUrl };
 			TELTATRO.AppKit.Application.Shared.PrimaryEditor = host;
 
-			CatapultSkinEditor editor = new CatapultSkinEditor(new CatapultProject(projectUrl)) { ParentEditor = host };
+			CatapultSkinEditor editor = new CatapultSkinEditor(new CatapultProject(projectUrl)) { ParentEditor = host, ServiceProvider = new ImagePicker() };
 			editor.Init();
 			editor.Open(new Url(skinPath));
 			return editor;
@@ -53,7 +54,17 @@ namespace TELTATRO.SkinEditorHost
 
 		public static Form CreateWindow(CatapultSkinEditor editor, string title)
 		{
-			Form window = new Form() { Text = title + " - " + editor.TypeLabel, Width = 900, Height = 680 };
+			Form window = new Form() { Text = title + " - " + editor.TypeLabel, Width = 900, Height = 680, KeyPreview = true };
+			// Ctrl+S stores the field being typed, then saves as the tool strip's Save does.
+			window.KeyDown += (sender, e) =>
+			{
+				if (e.KeyData != (Keys.Control | Keys.S))
+					return;
+				e.SuppressKeyPress = true;
+				editor.EndEditing();
+				bool handled = false;
+				CommandRouter.TryInvoke(editor, window, new FileSaveCommand(), null, ref handled);
+			};
 			PaneContainer panes = new PaneContainer() { Dock = DockStyle.Fill };
 			Pane pane = new Pane() { Text = title };
 			panes.TabPages.Add(pane);

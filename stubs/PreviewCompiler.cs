@@ -1,8 +1,8 @@
 // Stand-in for the publishing engine behind TargetCompiler.CreateCompiler (the skin editor's preview commands).
 // It does not publish a target: it writes one small preview page (the skin's caption as title and heading, its
-// toolbar buttons with their style colours and tooltips, an HTML5 build's from the skin's Strings, and the target's
-// type) into a new folder under the application's temp folder, and opens that page with the desktop's handler when
-// there is one, else prints its path.
+// toolbar buttons, a toolbar's defaults where the skin names none, with their style colours and tooltips, an HTML5
+// build's from the skin's Strings, and the target's type) into a new folder under the application's temp folder,
+// and opens that page with the desktop's handler when there is one, else prints its path.
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -47,8 +47,10 @@ namespace TELTATRO.CatapultCompilerKit
 			html.AppendFormat("<h1>{0}</h1>", Encode(caption)).AppendLine();
 			foreach (string toolbar in new[] { "Toolbar", "TopicToolbar" })
 			{
+				// Without a Buttons attribute a toolbar has the default buttons its page shows.
 				XmlNode node = skin.LookupChild(toolbar);
-				StringList buttons = node == null ? new StringList() : node.GetAttributeStringList("Buttons", '|');
+				StringList buttons = node != null && node.Attributes["Buttons"] != null ? node.GetAttributeStringList("Buttons", '|')
+					: toolbar == "Toolbar" ? PreviewSkin.DefaultToolbarButtons : CatapultSkinFile.DefaultTopicToolbarButtons;
 				html.AppendFormat("<div class=\"{0}\" style=\"background-color: {1}\">", toolbar, Encode(GetStyle("Frame", "Toolbar", "BackgroundColor")));
 				foreach (string button in buttons)
 				{

@@ -232,6 +232,11 @@ namespace TELTATRO.Tests
 			{
 				Assert.Contains("<p>Target: WebHelpMobile</p>", Preview<MiscSkinPreviewAsWebHelpMobileCommand>(s));
 			}
+			// A toolbar without a Buttons attribute shows the default buttons.
+			using (SampleSkin s = new SampleSkin("WebHelp.skin"))
+			{
+				Assert.Matches(">Home<.*>Back<.*>Forward<.*>Stop<.*>Refresh<.*\\|.*>Print</button></div>", Preview<MiscSkinPreviewAsWebHelpCommand>(s));
+			}
 		}
 
 		[Fact]
@@ -433,45 +438,70 @@ namespace TELTATRO.Tests
 				Assert.Equal(2, Root(s).SelectNodes("Stylesheet/Resources/Resource").Count);
 				Assert.Equal(new Url("/elsewhere.png"), s.Editor.CopyController.CopyFile(logo, new Url("/elsewhere.png")));
 
-				// With no remembered choice the picker opens on the flat list.
-				Dialog picker = new Dialog();
-				new Registry(picker.Registry, "SkinContentSelector").Set("UI/DisplayAllFiles", "");
-				SkinContentSelector selector = (SkinContentSelector)s.Editor.GetContentSelectorControl(picker, "*.png", true, "*.png;*.gif");
-				picker.Controls.Add(selector);
-				picker.Show();
-				int changes = 0;
-				selector.SelectionChanged += delegate { changes++; };
-				Assert.Null(selector.LoadLastSelected());
-				DataGridView table = selector.Controls.OfType<DataGridView>().Single();
-				for (int i = 0; i < 100 && Rows(table, 1).StartsWith("("); i++)
-					WinApp.DoEvents();
-				Assert.Equal("Images in skin:", selector.Label);
-				Assert.Equal("Logo.png|Logo1.png", Rows(table, 1));
-				Assert.True(table.Columns[1].Width > TextRenderer.MeasureText("Logo1.png", table.Font).Width);
+				// The host's picker, with no remembered choice, opens on the flat list of the skin's images.
+				IImageProvider images = (IImageProvider)s.Editor.ServiceProvider;
+				Func<IUrl> pick = () => images.PickImage(s.Editor, null, null, new UrlList(), s.Window, false, false, new CopyToSkinController(s.Editor), "Images", "png; gif");
+				new Registry(null, "Dialogs/Dialog/SkinContentSelector").Set("UI/DisplayAllFiles", "");
+				Func<Form, SkinContentSelector> selectorOf = picker => picker.Controls.OfType<SkinContentSelector>().Single();
+				Action<Form, string> click = (picker, text) => picker.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().First(b => b.Text == text).PerformClick();
+				WhenShown<Dialog>(picker => picker.Modal, picker =>
+				{
+					SkinContentSelector selector = selectorOf(picker);
+					int changes = 0;
+					selector.SelectionChanged += delegate { changes++; };
+					DataGridView table = selector.Controls.OfType<DataGridView>().Single();
+					for (int i = 0; i < 100 && Rows(table, 1).StartsWith("("); i++)
+						WinApp.DoEvents();
+					Assert.Equal("Images in skin:", picker.Controls.OfType<Label>().Single().Text);
+					Assert.Equal("Logo.png|Logo1.png", Rows(table, 1));
+					Assert.Null(selector.SelectedUrl);
+					Assert.True(table.Columns[1].Width > TextRenderer.MeasureText("Logo1.png", table.Font).Width);
 
-				selector.SelectedUrl = other;
-				Assert.Equal(0, changes);
-				table.Rows[0].Selected = true;
-				Assert.Equal(logo, selector.SelectedUrl);
-				Assert.Equal(1, changes);
+					selector.SelectedUrl = other;
+					Assert.Equal(0, changes);
+					table.Rows[0].Selected = true;
+					Assert.Equal(logo, selector.SelectedUrl);
+					Assert.Equal(1, changes);
 
-				// The folder tree shows the same files, with the filter.
-				Assert.True(selector.OnCommand(new CommandContext(new ViewToggleAllFilesCommand(), null, false)));
-				Assert.Equal("Logo.png,Logo1.png", string.Join(",", selector.TreeView.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text)));
-				selector.Filter = "*.gif";
-				selector.RefreshFilter();
-				Assert.Empty(selector.TreeView.Nodes[0].Nodes);
-				selector.OnCommand(new CommandContext(new ViewToggleAllFilesCommand(), null, false));
-				selector.SelectedUrl = logo;
-				selector.SaveControlSettings();
-				picker.Dispose();
+					// The folder tree shows the same files, with the filter.
+					Assert.True(selector.OnCommand(new CommandContext(new ViewToggleAllFilesCommand(), null, false)));
+					Assert.Equal("Logo.png,Logo1.png", string.Join(",", selector.TreeView.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text)));
+					selector.Filter = "*.gif";
+					selector.RefreshFilter();
+					Assert.Empty(selector.TreeView.Nodes[0].Nodes);
+					selector.OnCommand(new CommandContext(new ViewToggleAllFilesCommand(), null, false));
+					selector.SelectedUrl = logo;
+					click(picker, "OK");
+				});
+				IUrl picked = pick();
+				Check();
+				Assert.Equal(logo, picked);
 				Assert.True(File.Exists(Path.Combine(s.ProjectFolder, "Project", "Users", Environment.UserName, "RecentLinks.xml")));
 
-				picker = new Dialog();
-				selector = (SkinContentSelector)s.Editor.GetContentSelectorControl(picker, "*.png", true, "*.png");
-				picker.Controls.Add(selector);
-				Assert.Equal(logo, selector.LoadLastSelected());
-				picker.Dispose();
+				// Opened again it selects the last choice; Browse brings a file in from outside and selects it.
+				string outside = Path.Combine(s.ProjectFolder, "New.png");
+				new Bitmap(3, 2).Save(outside, ImageFormat.Png);
+				// The file dialog opens in the skin's folder, which has no image (see AboutImageIsChosenStoredShownAndReset).
+				Dialog.StoreNamedFileDialog(new OpenFileDialog() { FileName = s.SkinPath }, "PickImage");
+				WhenShown<Dialog>(picker => picker.Modal, picker =>
+				{
+					Assert.Equal(logo, selectorOf(picker).SelectedUrl);
+					WhenShown<Form>(f => f.Text == "Open", f =>
+					{
+						Label name = f.Controls.OfType<Label>().First(l => l.Text == "File name:");
+						f.Controls.OfType<ComboBox>().First(c => c.Top == name.Top).Text = outside;
+						f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+					});
+					click(picker, "Browse...");
+					Assert.Equal(s.Editor.TempResources.AddFile("New.png"), selectorOf(picker).SelectedUrl);
+					click(picker, "OK");
+				});
+				picked = pick();
+				Check();
+				Assert.Equal(s.Editor.TempResources.AddFile("New.png"), picked);
+				Assert.Equal(3, Root(s).SelectNodes("Stylesheet/Resources/Resource").Count);
+				WhenShown<Dialog>(picker => picker.Modal, picker => click(picker, "Cancel"));
+				Assert.Null(pick());
 
 				// Hyperlink picks go to the host's provider when it offers one.
 				Assert.Null(s.Editor.PickHyperlink(null, null));
