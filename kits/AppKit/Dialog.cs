@@ -30,7 +30,6 @@ namespace TELTATRO.AppKit
 		private bool mLocalized;
 		private int mLoading;
 		private int mUpdateUISuspended;
-		private bool mQuiet;
 		private ToolTip mToolTip;
 		private Registry mRegistry;
 		private object mElement;
@@ -378,14 +377,14 @@ namespace TELTATRO.AppKit
 		/// <summary>Runs OnValidateInput without warning the user or moving the focus; false when the dialog would cancel.</summary>
 		private bool ValidateQuietly()
 		{
-			UA.Quiet = mQuiet = true;
+			UA.Quiet = true;
 			try
 			{
 				return ValidateInput();
 			}
 			finally
 			{
-				UA.Quiet = mQuiet = false;
+				UA.Quiet = false;
 			}
 		}
 
@@ -882,7 +881,7 @@ namespace TELTATRO.AppKit
 
 		protected void ShowValidationError(Control c)
 		{
-			if (mQuiet)
+			if (UA.Quiet)
 				return;
 			c.Focus();
 			if (c is TextBoxBase)

@@ -7,7 +7,7 @@ namespace TELTATRO.AppKit
 	{
 		private static string mMessage;
 
-		/// <summary>While set, nothing is shown: a dialog asks its validation whether it would pass.</summary>
+		/// <summary>While set, nothing is shown and no focus moves: a dialog asks its validation whether it would pass.</summary>
 		internal static bool Quiet;
 
 		public static void Format(string format, params object[] args)

@@ -330,7 +330,7 @@ namespace TELTATRO.Tests
 			}
 		}
 
-		/// <summary>Handles the events of the project's watcher until done, for ten seconds at most.</summary>
+		/// <summary>Handles the UI's events (the watcher's, a file scan's) until done, for ten seconds at most.</summary>
 		private static void Pump(Func<bool> done, double seconds = 10)
 		{
 			for (DateTime end = DateTime.Now.AddSeconds(seconds); !done() && DateTime.Now < end; System.Threading.Thread.Sleep(20))
@@ -450,8 +450,7 @@ namespace TELTATRO.Tests
 					int changes = 0;
 					selector.SelectionChanged += delegate { changes++; };
 					DataGridView table = selector.Controls.OfType<DataGridView>().Single();
-					for (int i = 0; i < 100 && Rows(table, 1).StartsWith("("); i++)
-						WinApp.DoEvents();
+					Pump(() => !Rows(table, 1).StartsWith("("));
 					Assert.Equal("Images in skin:", picker.Controls.OfType<Label>().Single().Text);
 					Assert.Equal("Logo.png|Logo1.png", Rows(table, 1));
 					Assert.Null(selector.SelectedUrl);
