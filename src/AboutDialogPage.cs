@@ -135,9 +135,9 @@ namespace TELTATRO.CatapultSkinEditorKit
         public override void SaveToPropertyBag(PropertyBag bag)
         {
             base.SaveToPropertyBag(bag);
-            // The bag gets whatever the preview shows, re-encoded as GIF, so after a reset this is
-            // the default image, not null.
-            bag["innerText_WebHelpOptions_AboutBox"] = this.GetControlBitmapString(this.mImage, System.Drawing.Imaging.ImageFormat.Gif);
+            // The bag gets the stored image as it is (null after a reset), not the preview, which
+            // shows the default image then.
+            bag["innerText_WebHelpOptions_AboutBox"] = this.RootDialog.PropertyBag["innerText_WebHelpOptions_AboutBox"];
         }
 
         private void SetPreview(IUrl url)

@@ -910,8 +910,10 @@ namespace TELTATRO.CatapultSkinEditorKit
             string[] toolbarTags = new string[] { "Toolbar", "TopicToolbar" };
             foreach (string tag in toolbarTags)
             {
-                // Assumes both toolbar elements exist; a skin without one of them throws here.
+                // A skin without one of the toolbar elements has nothing to remove there.
                 XmlNode toolbarNode = this.SkinFile.Document.DocumentElement.LookupChild(tag);
+                if (toolbarNode == null)
+                    continue;
                 StringList toolbarButtons = toolbarNode.GetAttributeStringList("Buttons", '|');
                 if (toolbarButtons.Contains("SelectTopicComments") || toolbarButtons.Contains("SelectRecentComments"))
                 {

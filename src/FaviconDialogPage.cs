@@ -152,7 +152,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 				return _master;
 			}
 
-			set { _master = value; }
+			set { _master?.Dispose(); _master = value; }
 		}
 
 		/// <summary>
@@ -534,11 +534,10 @@ namespace TELTATRO.CatapultSkinEditorKit
 					WarnUser(sync_attribute_Windows_WebURL, WebURLMessage);
 					return;
 				}
-
-				// The warning is cleared only for a valid non-empty URL. Clearing the box leaves
-				// any earlier warning showing.
-				ClearWarning(sync_attribute_Windows_WebURL);
 			}
+
+			// The warning is cleared for a valid URL and for an empty box.
+			ClearWarning(sync_attribute_Windows_WebURL);
 		}
 
         protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
@@ -676,7 +675,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 
 				ConfigureAllComboBoxesExceptMaster(null, enableGenerated);
 
-				if (enableGenerated)
+				if (enableGenerated && Master != null)
 				{
 					//The main value in the dropdown is actually the value to hint on Generated
 					TrySetAllToGenerated();
@@ -688,19 +687,19 @@ namespace TELTATRO.CatapultSkinEditorKit
 			{
 				ValidateAndUpdateSize(sync_attribute_Browser_SmallFavicon_Image, sync_attribute_Browser_SmallFavicon_SizePx,
 					FaviconDataModel.SmallBrowserIconSize);
-				UpdatePreview(mBrowserIconPicture, GetComboBoxImage(sync_attribute_Browser_SmallFavicon_Image));
+				UpdatePreview(mBrowserIconPicture, sync_attribute_Browser_SmallFavicon_Image);
 			}
 			else if (sender == sync_attribute_Browser_MediumFavicon_Image)
 			{
 				ValidateAndUpdateSize(sync_attribute_Browser_MediumFavicon_Image, sync_attribute_Browser_MediumFavicon_SizePx,
 					FaviconDataModel.MediumBrowserIconSize);
-				UpdatePreview(mBrowserIconPicture, GetComboBoxImage(sync_attribute_Browser_MediumFavicon_Image));
+				UpdatePreview(mBrowserIconPicture, sync_attribute_Browser_MediumFavicon_Image);
 			}
 			else if (sender == sync_attribute_Browser_LargeFavicon_Image)
 			{
 				ValidateAndUpdateSize(sync_attribute_Browser_LargeFavicon_Image, sync_attribute_Browser_LargeFavicon_SizePx,
 					FaviconDataModel.LargeBrowserIconSize);
-				UpdatePreview(mBrowserIconPicture, GetComboBoxImage(sync_attribute_Browser_LargeFavicon_Image));
+				UpdatePreview(mBrowserIconPicture, sync_attribute_Browser_LargeFavicon_Image);
 			}
 
 			//iOS favicon drop downs
@@ -718,14 +717,14 @@ namespace TELTATRO.CatapultSkinEditorKit
 						Size.Empty);
 				}
 
-				UpdatePreview(miOSIconPicture, GetComboBoxImage(sync_attribute_Touch_TouchIcon_Image));
+				UpdatePreview(miOSIconPicture, sync_attribute_Touch_TouchIcon_Image);
 			}
 
 			//Shortcut Icon
 			else if (sender == sync_attribute_ShortcutIcon_Image)
 			{
 				//Nothing to be validated, but a none selection on this is acceptable
-				UpdatePreview(mBrowserIconPicture, GetComboBoxImage(sync_attribute_ShortcutIcon_Image));
+				UpdatePreview(mBrowserIconPicture, sync_attribute_ShortcutIcon_Image);
 				// Shortcut and tile selections are not size-checked, so any earlier warning is
 				// cleared.
 				ClearWarning(sender as Control);
@@ -734,12 +733,12 @@ namespace TELTATRO.CatapultSkinEditorKit
 			//Windows favicon drop downs
 			else if (sender == sync_attribute_Windows_MicrosoftSmallTile_Image)
 			{
-				UpdatePreview(mWindowsIconPicture, GetComboBoxImage(sync_attribute_Windows_MicrosoftSmallTile_Image));
+				UpdatePreview(mWindowsIconPicture, sync_attribute_Windows_MicrosoftSmallTile_Image);
 				ClearWarning(sender as Control);
 			}
 			else if (sender == sync_attribute_Windows_MicrosoftMediumTile_Image)
 			{
-				UpdatePreview(mWindowsIconPicture, GetComboBoxImage(sync_attribute_Windows_MicrosoftMediumTile_Image));
+				UpdatePreview(mWindowsIconPicture, sync_attribute_Windows_MicrosoftMediumTile_Image);
 				ClearWarning(sender as Control);
 			}
 			else if (sender == sync_attribute_Windows_MicrosoftWideTile_Image)
@@ -749,7 +748,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 			}
 			else if (sender == sync_attribute_Windows_MicrosoftLargeTile_Image)
 			{
-				UpdatePreview(mWindowsIconPicture, GetComboBoxImage(sync_attribute_Windows_MicrosoftLargeTile_Image));
+				UpdatePreview(mWindowsIconPicture, sync_attribute_Windows_MicrosoftLargeTile_Image);
 
 				ClearWarning(sender as Control);
 			}
@@ -1065,6 +1064,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 
 			//Show it for all
 			UpdatePreview(mBrowserIconPicture, icon);
+			icon?.Dispose();
 		}
 
 		/// <summary>
@@ -1077,6 +1077,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 
 			//Show it for all
 			UpdatePreview(miOSIconPicture, icon);
+			icon?.Dispose();
 		}
 
 		/// <summary>
@@ -1092,6 +1093,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 
 			//Show it for all
 			UpdatePreview(mWindowsIconPicture, icon);
+			icon?.Dispose();
 		}
 
 		/// <summary>
@@ -1183,7 +1185,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 			TrySetToGenerated(sync_attribute_Browser_MediumFavicon_Image, FaviconDataModel.MediumBrowserIconSize,
 				overrideNone, sync_attribute_Browser_MediumFavicon_SizePx);
 			TrySetToGenerated(sync_attribute_ShortcutIcon_Image, FaviconDataModel.MediumBrowserIconSize,
-				overrideNone, sync_attribute_Browser_MediumFavicon_SizePx);
+				overrideNone);
 			TrySetToGenerated(sync_attribute_Browser_LargeFavicon_Image, FaviconDataModel.LargeBrowserIconSize,
 				overrideNone, sync_attribute_Browser_LargeFavicon_SizePx);
 
@@ -1213,7 +1215,8 @@ namespace TELTATRO.CatapultSkinEditorKit
 			SuspendUpdatePreview = false;
 
 			//Always update all previews when calling this method (e.g., since previews were suspended)
-			UpdateAllPreviews(GetComboBoxImage(sync_attribute_Master_Image));
+			using (Image master = GetComboBoxImage(sync_attribute_Master_Image))
+				UpdateAllPreviews(master);
 		}
 
 		/// <summary>
@@ -1470,14 +1473,15 @@ namespace TELTATRO.CatapultSkinEditorKit
 				using (MemoryStream stream = CompressionHelpers.DecompressToMemoryFromBase64(data.InnerText))
 				{
 					// ICO data goes through Icon and is converted to a bitmap so that every caller
-					// gets a plain Image.
+					// gets a plain Image. Other images are copied, as they need their stream.
 					if (nameOrPath.Extension.EqualsIgnoreCase("ico"))
 					{
-						Icon icon = new Icon(stream);
-						return icon.ToBitmap();
+						using (Icon icon = new Icon(stream))
+							return icon.ToBitmap();
 					}
 
-					return Image.FromStream(stream);
+					using (Image image = Image.FromStream(stream))
+						return new Bitmap(image);
 				}
 			}
 			//Try to load as a path
@@ -1522,7 +1526,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 					//ICO files are only added when allowed or already listed
 					if (c.Items.Cast<DialogItem>().Select(d => d.Label).Contains(node.Attributes["Name"].Value) ||
 					    allowICO ||
-					    !new Url(node.Attributes["Name"].Value).Extension.Equals("ico"))
+					    !new Url(node.Attributes["Name"].Value).Extension.EqualsIgnoreCase("ico"))
 					{
 						AddList(c, node.Attributes["Name"].Value);
 					}

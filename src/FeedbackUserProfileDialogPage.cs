@@ -361,8 +361,8 @@ namespace TELTATRO.CatapultSkinEditorKit
       // SelectedButtonList.
       foreach (DataGridViewRow row in mButtons.SelectedRowsSortedReverse)
       {
-        if ((string)row.Cells[0].Value!=S.Get(174,"Username") &&
-        (string)row.Cells[0].Value!=S.Get(175,"EmailAddress"))
+        if ((string)row.Cells[0].Value!="Username" &&
+        (string)row.Cells[0].Value!="EmailAddress")
         {
           // cannot remove Username or EmailAddress
           SelectedButtonList.RemoveAt (row.Index);

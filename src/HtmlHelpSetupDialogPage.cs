@@ -200,18 +200,18 @@ namespace TELTATRO.CatapultSkinEditorKit
 			// Accumulates the docked button widths so that mButtons can be sized to fit exactly.
 			int width = 0;
 
-            mPreview.Controls.Clear();
+            // The previous menu bar and strip are disposed, which also takes them off the panel.
+            while (mPreview.Controls.Count > 0)
+                mPreview.Controls[0].Dispose();
 
             int top = 0;
 
 			if ( sync_attribute_HtmlHelpOptions_ShowMenuBar.Checked )
 			{
 				var c = new FlatButtonControl();
-                // In preview mode Image is null, and the next line then reads Width from it. The
-                // menu bar preview therefore depends on PreviewMode being false.
+                // In preview mode Image is null, and the bar keeps the button's own size.
                 c.Image = PreviewMode ? null : ExternalImageManager.Shared.GetImage(new Url("resources:Images/SkinEditor/HtmlHelpMenuBar.bmp"));
-				c.Width = c.Image.Width;
-				c.Height = c.Image.Height;
+				c.Size = c.Image == null ? c.Size : c.Image.Size;
 				c.Dock = DockStyle.None;
 				c.Enabled = false;
 				c.Visible = true;
@@ -222,8 +222,8 @@ namespace TELTATRO.CatapultSkinEditorKit
 				mPreview.Controls.Add(c);
 			}
 		
-			// A new strip is created on every call. The Clear above has already detached the
-			// previous strip and its buttons from the panel.
+			// A new strip is created on every call. The previous strip and its buttons were
+			// disposed above.
 			mButtons = new UserControl();
 			mButtons.Height = 48;
 			mButtons.Visible = true;

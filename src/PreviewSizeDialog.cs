@@ -200,7 +200,7 @@ namespace TELTATRO.CatapultSkinEditorKit
             {
                 mLeft.Value = new Value(workingArea.X, Unit.Pixel);
                 mRight.Value = new Value(0, Unit.Pixel);
-                bounds.X = DesktopBounds.X;
+                bounds.X = workingArea.X;
             }
 
             if (bounds.Y < workingArea.Y) 

@@ -51,7 +51,7 @@ namespace TELTATRO.CatapultSkinEditorKit
         public override void Undo()
         {
             XmlNodeWrapper.InsertChildAt(mSavedParent, mSavedIndex, mRemoveNode);
-            if (ViewModel != null && mRemoveStyleNodes != null)
+            if (ViewModel != null && mSavedStyleParent != null)
             {
                 // Tree nodes are re-added through AddChildren rather than at their old index.
                 mSavedStyleParent.AddChildren(mRemoveStyleNodes);

@@ -145,7 +145,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 		{
 			if(c == this.mLivePreview)
 			{
-				PreviewSizeDialog d = new PreviewSizeDialog();
+				using PreviewSizeDialog d = new PreviewSizeDialog();
 				Rectangle preview = new Rectangle();
 				// PixelValue is used rather than Value, so any length unit reaches the preview
 				// already converted to pixels.
@@ -286,8 +286,8 @@ namespace TELTATRO.CatapultSkinEditorKit
 			{
 				this.sync_attribute_Left.Value = new Value(workarea.X, Unit.Px);
 				this.sync_attribute_Right.Value = new Value(0, Unit.Px);
-				// X is taken from the current desktop bounds.
-				r.X = DesktopBounds.X;
+				// The window's left is moved onto the screen's left edge.
+				r.X = workarea.X;
 
 				RunOperation(this.sync_attribute_Left);
 				RunOperation(this.sync_attribute_Right);

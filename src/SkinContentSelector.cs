@@ -294,6 +294,11 @@ namespace TELTATRO.CatapultSkinEditorKit
             // Cleared before SelectedUrl is set, so that the setter selects rows directly instead
             // of queuing the url again.
             mWorker = null;
+            // A scan that failed, for example on a missing folder, lists no files.
+            if (e.Error != null)
+            {
+                mAllFiles = new UrlList();
+            }
             LoadFiles(mAllFilesTable, mAllFiles);
             if (mPendingUrl != null)
             {
@@ -593,7 +598,10 @@ namespace TELTATRO.CatapultSkinEditorKit
                         RfsFileSystem fs = Project.RootRfs.OpenSubsystem(RootFolder);
                         Open(fs);
                     }
-                    mAllFilesTable.Visible = false;
+                    if (mAllFilesTable != null)
+                    {
+                        mAllFilesTable.Visible = false;
+                    }
                     PaneView.Visible = true;
                 }
             }
@@ -620,7 +628,12 @@ namespace TELTATRO.CatapultSkinEditorKit
         {
             if (DisplayAllFiles)
             {
-                LoadFiles(mAllFilesTable, mAllFiles);
+                // While the scan runs, the table keeps its placeholder row; the scan's rows are
+                // filtered when it completes.
+                if (mWorker == null)
+                {
+                    LoadFiles(mAllFilesTable, mAllFiles);
+                }
             }
             else
             {

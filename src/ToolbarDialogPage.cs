@@ -514,8 +514,8 @@ namespace TELTATRO.CatapultSkinEditorKit
 			}
 			else
 			{
-				// Topic and e-learning pages both reset to the topic defaults here.
-				SelectedButtonList = CatapultSkinFile.DefaultTopicToolbarButtons;
+				// E-learning pages reset to their own defaults, the others to the topic defaults.
+				SelectedButtonList = Mode == ToolbarDialogPageMode.ELearningToolbar ? CatapultSkinFile.DefaultELearningToolbarButtons : CatapultSkinFile.DefaultTopicToolbarButtons;
 			}
 			
 			RunButtonsOperation( S.Get( 188, "Reset to Defaults" ) );
@@ -584,7 +584,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 			else
 			{
 				sectionPath = "attribute/TopicToolbar";
-				defaultButtons = CatapultSkinFile.DefaultTopicToolbarButtons;
+				defaultButtons = Mode == ToolbarDialogPageMode.ELearningToolbar ? CatapultSkinFile.DefaultELearningToolbarButtons : CatapultSkinFile.DefaultTopicToolbarButtons;
 			}
 			
 			// The layout counts as custom only when it differs from the defaults. Returning to the
@@ -709,7 +709,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 						}
 						else
 						{
-							defaultButtons = CatapultSkinFile.DefaultTopicToolbarButtons;
+							defaultButtons = Mode == ToolbarDialogPageMode.ELearningToolbar ? CatapultSkinFile.DefaultELearningToolbarButtons : CatapultSkinFile.DefaultTopicToolbarButtons;
 						}
 						
 						EnableCustomLayout = !SelectedButtonList.Equals( defaultButtons );

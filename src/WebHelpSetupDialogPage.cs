@@ -334,9 +334,9 @@ namespace TELTATRO.CatapultSkinEditorKit
             sync_attribute_WebHelpOptions_MobileBreakpoint.Enabled = sync_attribute_EnableResponsiveOutput.Checked;
             sync_attribute_WebHelpOptions_TabletBreakpoint.Enabled = sync_attribute_EnableResponsiveOutput.Checked;
             sync_attribute_BrowserSetup.Enabled = !sync_attribute_UseDefaultBrowserSetup.Checked;
-            // Depth applies only to a Top main menu. The comparison uses the displayed text, which
-            // matches the key only while the localized "Top" string equals "Top".
-            mMenuLevelsToShowPanel.Visible = Skin.ComponentType == ComponentType.Toolbar && sync_attribute_WebHelpOptions_MainMenuPosition.Text == "Top";
+            // Depth applies only to a Top main menu. The comparison uses the item's key, not its
+            // displayed text, which is localized.
+            mMenuLevelsToShowPanel.Visible = Skin.ComponentType == ComponentType.Toolbar && GetControlString(sync_attribute_WebHelpOptions_MainMenuPosition) == "Top";
 
             // Seeds the fixed header only when it has no value. "None" is chosen for a Top menu
             // and "All" otherwise. Each value exists in the list AddFixedHeaderOptions builds for

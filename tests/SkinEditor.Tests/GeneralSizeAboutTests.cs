@@ -310,8 +310,14 @@ namespace TELTATRO.Tests
 				page = s.ShowPage<AboutDialogPage>("About");
 				PictureBox preview = Find<PictureBox>(page, "mImage");
 				Assert.Equal(new Size(30, 20), preview.Image.Size);
+				// The page saves the stored image as it is, and nothing after a reset.
+				PropertyBag saved = new PropertyBag(DialogPropertyPath.Delimiter);
+				page.SaveToPropertyBag(saved);
+				Assert.Equal(stored, saved["innerText_WebHelpOptions_AboutBox"]);
 				Find<Button>(page, "mChooseTouchIcon").PerformClick();
 				Assert.Equal("", s.Editor.Document.DocumentElement.SelectSingleNode("WebHelpOptions/AboutBox").InnerText);
+				page.SaveToPropertyBag(saved);
+				Assert.Null(saved["innerText_WebHelpOptions_AboutBox"]);
 				Assert.Equal(new Size(200, 150), preview.Image.Size);
 				Tool<EditUndoCommand>(s);
 				Assert.Equal(new Size(30, 20), preview.Image.Size);

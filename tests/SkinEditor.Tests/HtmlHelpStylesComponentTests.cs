@@ -122,6 +122,11 @@ namespace TELTATRO.Tests
 				Assert.Equal(24, preview.Controls.OfType<UserControl>().Single().Top);
 				Tool<EditUndoCommand>(sample);
 				Assert.Equal(1, preview.Controls.Count);
+
+				// In preview mode the menu bar is drawn without its image.
+				page.PreviewMode = true;
+				Edit(menuBar, () => menuBar.Checked = true);
+				Assert.Equal(2, preview.Controls.Count);
 			}
 		}
 

@@ -80,6 +80,7 @@ namespace TELTATRO.Tests
 				string image = CompressionHelpers.CompressToBase64(new byte[] { 1, 2, 3 });
 				Rewrite(s, xml => xml.Replace("TOC|Index|Glossary|BrowseSequences\" DefaultTab=\"TOC", "TOC|TopicComments|Index|RecentComments\" DefaultTab=\"RecentComments")
 					.Replace("<Toolbar />", "<Toolbar Buttons=\"Home|SelectTopicComments|Print\" />")
+					.Replace("<TopicToolbar EnableCustomLayout=\"true\" Buttons=\"PreviousTopic|NextTopic|Separator|Print\" />", "")
 					.Replace("<Stylesheet />", "<Stylesheet><Style Name=\"ToolbarItem\"><StyleClass Name=\"SelectRecentComments\" /><StyleClass Name=\"Mine\" /></Style>"
 						+ "<Resources><Resource Name=\"a.png\">" + image + "</Resource></Resources></Stylesheet>"));
 
@@ -424,6 +425,42 @@ namespace TELTATRO.Tests
 			public IUrl GetLinkableBase() { return null; }
 			public IContentSelectorControl GetContentSelectorControl(object dialog, string defaultFilter, bool showAllFiles, string allFilesFilter) { return null; }
 			public IUrl PickChmFileLink(IUrl current, string enteredTopic, object refWindow, bool checkTopicLink, ref IUrl target, ref string fragment) { return null; }
+		}
+
+		[Fact]
+		public void ContentSelectorWithoutTheFlatListOrWhileItsScanRunsOrFails()
+		{
+			using (SampleSkin s = new SampleSkin("WebHelp.skin"))
+			using (Dialog dialog = new Dialog())
+			{
+				CopyImage(s, "Logo.png", 4);
+				new Registry(null, "Dialogs/Dialog/SkinContentSelector").Set("UI/DisplayAllFiles", "");
+				dialog.Show();
+				Func<bool, SkinContentSelector> open = all =>
+				{
+					SkinContentSelector selector = (SkinContentSelector)s.Editor.GetContentSelectorControl(dialog, "*.png", all, all ? "*.png" : null);
+					dialog.Controls.Add(selector);
+					selector.LoadContent();
+					return selector;
+				};
+
+				// Without the flat list the selector shows the folder tree.
+				Assert.Equal("Logo.png", open(false).TreeView.Nodes[0].Nodes[0].Text);
+
+				// A new filter waits for the running scan; a scan that fails lists nothing.
+				SkinContentSelector flat = open(true);
+				DataGridView table = flat.Controls.OfType<DataGridView>().Single();
+				flat.RefreshFilter();
+				Assert.Equal("(collecting files...)", Rows(table, 1));
+				Pump(() => !Rows(table, 1).StartsWith("("));
+				Assert.Equal("Logo.png", Rows(table, 1));
+				Directory.Delete(s.Editor.TempResources.ToFileSystemPath(), true);
+				flat = open(true);
+				table = flat.Controls.OfType<DataGridView>().Single();
+				Pump(() => table.Rows.Count == 0);
+				flat.RefreshFilter();
+				Assert.Equal(0, table.Rows.Count);
+			}
 		}
 
 		[Fact]

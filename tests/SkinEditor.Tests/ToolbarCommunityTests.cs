@@ -161,6 +161,12 @@ namespace TELTATRO.Tests
 				Assert.Equal("", Find<TextBox>(page, "sync_innerText_Toolbar_Script").Text);
 				Assert.Equal(defaults, Rows(page, "mButtons"));
 				Assert.False(Element(sample, element).HasAttribute("Buttons"));
+
+				// Reset shows and stores the mode's own defaults, as loading reads them.
+				Click(page, "mResetDefaults");
+				Assert.Equal(defaults, Rows(page, "mButtons"));
+				Assert.Equal(defaults, Element(sample, element).GetAttribute("Buttons"));
+				Assert.Equal("false", Element(sample, element).GetAttribute("EnableCustomLayout"));
 			}
 		}
 
