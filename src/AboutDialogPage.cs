@@ -59,10 +59,10 @@ namespace TELTATRO.CatapultSkinEditorKit
             base.OnUpdateUI(c);
         }
 
-        protected override bool OnControlClicked(Control e)
+        protected override bool OnControlClicked(Control c)
         {
 
-            if (e == this.button1)
+            if (c == this.button1)
             {
                 var source = PickImage();
                 if (source != null)
@@ -74,7 +74,7 @@ namespace TELTATRO.CatapultSkinEditorKit
                 }
                 return true;
             }
-            else if (e == this.button2)
+            else if (c == this.button2)
             {
                 // Passing null falls back to the skin's default About image, and the stored value
                 // is then cleared to null rather than set to that default.
@@ -83,31 +83,31 @@ namespace TELTATRO.CatapultSkinEditorKit
                 return true;
             }
 
-            return base.OnControlClicked(e);
+            return base.OnControlClicked(c);
         }
 
         private IUrl PickImage()
         {
             // Choose source file
-            var sfd = new System.Windows.Forms.OpenFileDialog();
-            sfd.CheckFileExists = true;
-            sfd.RestoreDirectory = true;
+            var ofd = new System.Windows.Forms.OpenFileDialog();
+            ofd.CheckFileExists = true;
+            ofd.RestoreDirectory = true;
             // Starts the filter empty so the single image entry is appended with no leading
             // separator.
-            sfd.Filter = "";
-            sfd.Filter += string.Format(S.Get(89, "Image Files ({0})|{0}"), Url.ExtensionListToPatternList(this.mImageExtensions));
-            using (sfd)
+            ofd.Filter = "";
+            ofd.Filter += string.Format(S.Get(89, "Image Files ({0})|{0}"), Url.ExtensionListToPatternList(this.mImageExtensions));
+            using (ofd)
             {
                 // Restoring before showing and storing after, whatever the result, lets the dialog
                 // reopen in the last folder used for this image.
-                Dialog.RestoreNamedFileDialog(sfd, "AboutBoxImage");
-                var dialogResult = sfd.ShowDialog();
-                Dialog.StoreNamedFileDialog(sfd, "AboutBoxImage");
+                Dialog.RestoreNamedFileDialog(ofd, "AboutBoxImage");
+                var dialogResult = ofd.ShowDialog();
+                Dialog.StoreNamedFileDialog(ofd, "AboutBoxImage");
                 if (dialogResult != DialogResult.OK)
                 {
                     return null;
                 }
-                return new Url(sfd.FileName);
+                return new Url(ofd.FileName);
             }
         }
 

@@ -138,9 +138,9 @@ namespace TELTATRO.CatapultSkinEditorKit
 			// Expand the size to list all of the items
 			sync_attribute_Tabs.Height = (sync_attribute_Tabs.Items.Count * (sync_attribute_Tabs.ItemHeight)) + 4;
 
-			QuickHelpFlatButton test = CreateQuickHelpButton(removeRadioButton, AnchorStyles.Right);
-			test.HelpText = S.Get(255, "Use this button to remove images that are not being used by the skin and are embedded within the skin file ");
-			test.HelpSystemCSHID = "Remove_Embedded_Skin_Images";
+			QuickHelpFlatButton quickHelp = CreateQuickHelpButton(removeRadioButton, AnchorStyles.Right);
+			quickHelp.HelpText = S.Get(255, "Use this button to remove images that are not being used by the skin and are embedded within the skin file ");
+			quickHelp.HelpSystemCSHID = "Remove_Embedded_Skin_Images";
 
 			SetDefaultValue(sync_attribute_IndexPartialWordSearch, true);
 			SetDefaultValue(sync_attribute_GlossaryPartialWordSearch, true);

@@ -375,11 +375,11 @@ namespace TELTATRO.CatapultSkinEditorKit
             // that ends the command.
             if (helpEditor == null && defaultUrl != null)
             {
-                Url osu = defaultUrl.ToUrl();
-                osu.OpenAs = "helptopic";
+                Url helpTopicUrl = defaultUrl.ToUrl();
+                helpTopicUrl.OpenAs = "helptopic";
 
-                RootEditor.OpenContainedEditor(osu, true);
-                Editor helpEditorFound = RootEditor.FindContainedEditor(osu);
+                RootEditor.OpenContainedEditor(helpTopicUrl, true);
+                Editor helpEditorFound = RootEditor.FindContainedEditor(helpTopicUrl);
                 if (helpEditorFound != null)
                 {
                     helpEditorFound.BringEditorToFront(true);
@@ -1012,13 +1012,13 @@ namespace TELTATRO.CatapultSkinEditorKit
 
         public override void OnFileSystemChangedOutside(FileSystemEventArgs e)
         {
-            Url relativePathUrl = new Url(e.FullPath, UrlParseOptions.Default, UriKind.RelativeOrAbsolute);
+            Url changedUrl = new Url(e.FullPath, UrlParseOptions.Default, UriKind.RelativeOrAbsolute);
             // Only CSS files that are linked into the current computed stylesheet cause a refresh.
-            if (relativePathUrl != null && relativePathUrl.HasExtensionIn("css"))
+            if (changedUrl != null && changedUrl.HasExtensionIn("css"))
             {
                 CssComputedStylesheet computedStylesheet = mCssComputedStylesheet;
                 if (computedStylesheet != null && computedStylesheet.Links != null
-                    && computedStylesheet.Links.FirstOrDefault(x => Url.EqualPaths(x.Link, relativePathUrl)) != null)
+                    && computedStylesheet.Links.FirstOrDefault(x => Url.EqualPaths(x.Link, changedUrl)) != null)
                 {
                     this.RefreshView();
                 }                    

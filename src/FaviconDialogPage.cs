@@ -1517,11 +1517,11 @@ namespace TELTATRO.CatapultSkinEditorKit
 		private void PopulateComboBox(ComboBox c, bool allowICO)
 		{
 			//Just in case; since filebrowser window won't have child nodes
-			XmlNodeList c_resourceNode = SkinFile?.Stylesheet?.SourceDocument?.ResourcesRoot?.ChildNodes;
+			XmlNodeList resourceNodes = SkinFile?.Stylesheet?.SourceDocument?.ResourcesRoot?.ChildNodes;
 
-			if (c_resourceNode != null)
+			if (resourceNodes != null)
 			{
-				foreach (XmlNode node in c_resourceNode)
+				foreach (XmlNode node in resourceNodes)
 				{
 					//ICO files are only added when allowed or already listed
 					if (c.Items.Cast<DialogItem>().Select(d => d.Label).Contains(node.Attributes["Name"].Value) ||

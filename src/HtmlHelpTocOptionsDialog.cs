@@ -149,14 +149,14 @@ namespace TELTATRO.CatapultSkinEditorKit {
 			// The border group's string is matched against the radio buttons' Tag values ("None",
 			// "FixedSingle", "Fixed3D"); an empty string falls back to a simple border, and any
 			// other value leaves the current border unchanged.
-			string index = GetControlString( sync_attribute_Toc_Border );
-			if( index == "None" ) {
+			string borderStyle = GetControlString( sync_attribute_Toc_Border );
+			if( borderStyle == "None" ) {
 				mTreeView.BorderStyle = BorderStyle.None;
 			}
-			else if( index == "" || index == "FixedSingle" ) {
+			else if( borderStyle == "" || borderStyle == "FixedSingle" ) {
 				mTreeView.BorderStyle = BorderStyle.FixedSingle;
 			}
-			else if( index == "Fixed3D" ) {
+			else if( borderStyle == "Fixed3D" ) {
 				mTreeView.BorderStyle = BorderStyle.Fixed3D;
 			}
 

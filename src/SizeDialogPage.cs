@@ -226,9 +226,9 @@ namespace TELTATRO.CatapultSkinEditorKit
 			groupBox1.Enabled = enable;
 			// Controls nested inside a child are not visited. Only the group's direct children are
 			// changed.
-			foreach(object o in groupBox1.Controls)
+			foreach(Control child in groupBox1.Controls)
 			{
-				((Control)o).Enabled = enable;
+				child.Enabled = enable;
 			}
 		}
 
@@ -243,7 +243,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 			Rectangle r = DesktopBounds;
 			// The clamps below use the full screen bounds, not the working area, so the area taken
 			// by the taskbar still counts as room for the window.
-			Rectangle workarea = Screen.FromControl(this).Bounds;
+			Rectangle screenBounds = Screen.FromControl(this).Bounds;
 
 			if(c == this.sync_attribute_Left) r.X = this.sync_attribute_Left.PixelValue;
 			if(c == this.sync_attribute_Top) r.Y = this.sync_attribute_Top.PixelValue;
@@ -268,36 +268,36 @@ namespace TELTATRO.CatapultSkinEditorKit
 
 			// The size is clamped before the position checks below, because the right and bottom
 			// clamps subtract r.Width and r.Height.
-			if(r.Width > workarea.Width)
+			if(r.Width > screenBounds.Width)
 			{
-				this.sync_attribute_Width.Value = new Value(workarea.Width, Unit.Px);
-				r.Width = workarea.Width;
+				this.sync_attribute_Width.Value = new Value(screenBounds.Width, Unit.Px);
+				r.Width = screenBounds.Width;
 				RunOperation(this.sync_attribute_Width);
 			}
-			if(r.Height > workarea.Height)
+			if(r.Height > screenBounds.Height)
 			{
-				this.sync_attribute_Height.Value = new Value(workarea.Height, Unit.Px);
-				r.Height = workarea.Height;
+				this.sync_attribute_Height.Value = new Value(screenBounds.Height, Unit.Px);
+				r.Height = screenBounds.Height;
 				RunOperation(this.sync_attribute_Height);
 			}
 			// A left edge past the screen's left is reset to the screen's X, and the right offset
 			// is set to 0, so both edges are written together.
-			if(r.X < workarea.X)
+			if(r.X < screenBounds.X)
 			{
-				this.sync_attribute_Left.Value = new Value(workarea.X, Unit.Px);
+				this.sync_attribute_Left.Value = new Value(screenBounds.X, Unit.Px);
 				this.sync_attribute_Right.Value = new Value(0, Unit.Px);
 				// The window's left is moved onto the screen's left edge.
-				r.X = workarea.X;
+				r.X = screenBounds.X;
 
 				RunOperation(this.sync_attribute_Left);
 				RunOperation(this.sync_attribute_Right);
 			}
-			if(r.Y < workarea.Y)
+			if(r.Y < screenBounds.Y)
 			{
-				this.sync_attribute_Top.Value = new Value(workarea.Y, Unit.Px);
+				this.sync_attribute_Top.Value = new Value(screenBounds.Y, Unit.Px);
 				this.sync_attribute_Bottom.Value = new Value(0, Unit.Px);
 				// The window's top is moved onto the screen's top edge.
-				r.Y = workarea.Y;
+				r.Y = screenBounds.Y;
 
 				RunOperation(this.sync_attribute_Top);
 				RunOperation(this.sync_attribute_Bottom);
@@ -306,19 +306,19 @@ namespace TELTATRO.CatapultSkinEditorKit
 			// screen's bottom or right. A window is moved back only once it starts wholly beyond
 			// that edge, and it is then placed flush against it. For example, with a bottom of
 			// 1080 and a height of 300, Top becomes 780.
-			if(r.Y > workarea.Bottom)
+			if(r.Y > screenBounds.Bottom)
 			{
-				this.sync_attribute_Top.Value = new Value(workarea.Bottom - r.Height, Unit.Px);
-				r.Y = workarea.Bottom - r.Height;
+				this.sync_attribute_Top.Value = new Value(screenBounds.Bottom - r.Height, Unit.Px);
+				r.Y = screenBounds.Bottom - r.Height;
 
 				RunOperation(this.sync_attribute_Top);
 			}
-			if(r.X > workarea.Right)
+			if(r.X > screenBounds.Right)
 			{
 				// The window is moved flush against the screen's right edge. For example, with a
 				// right edge of 1920 and a width of 400, Left becomes 1520.
-				this.sync_attribute_Left.Value = new Value(workarea.Right - r.Width, Unit.Px);
-				r.X = workarea.Right - r.Width;
+				this.sync_attribute_Left.Value = new Value(screenBounds.Right - r.Width, Unit.Px);
+				r.X = screenBounds.Right - r.Width;
 
 				RunOperation(this.sync_attribute_Left);
 			}

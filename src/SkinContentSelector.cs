@@ -443,7 +443,7 @@ namespace TELTATRO.CatapultSkinEditorKit
                 filters.AddRange(mFilters);
             }
         }
-        protected override FileBrowserNode CreateFileBrowserNode1(FileBrowserNode parent, IUrl el)
+        protected override FileBrowserNode CreateFileBrowserNode(FileBrowserNode parent, IUrl el)
         {
             return new ReadOnlyGenericFileBrowserNode();
         }

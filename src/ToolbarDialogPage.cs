@@ -213,8 +213,8 @@ namespace TELTATRO.CatapultSkinEditorKit
 			// Center mAdd vertically beside mAll. Example: h = 308 and a button height of 23 give
 			// dh = 154 - 11 = 143.
 			Int32 h = mAll.Height; // they are the same height, except the migth have scrollbars, or space for vscrollbars, at any time
-			Int32 w = mAdd.Height;
-			Int32 dh = ( h / 2 ) - ( w / 2 );
+			Int32 buttonHeight = mAdd.Height;
+			Int32 dh = ( h / 2 ) - ( buttonHeight / 2 );
 			mAdd.Top = mAll.Top + dh;
 		}
 		
@@ -378,13 +378,13 @@ namespace TELTATRO.CatapultSkinEditorKit
 			mAll.SuspendLayout();
 			
 			ClearList( mAll );
-			foreach( String tmp in AllButtonList )
+			foreach( String button in AllButtonList )
 			{
 				// Items already on the toolbar are left out of the available list, and so are the
 				// three names listed here.
-				if( !SelectedButtonList.Contains( tmp ) && tmp != "AutoSyncTOC" && tmp != "SyncTOC" && tmp != "TopicRatingsEmpty" ) //EXCEPTION (AutoSyncTOC and SyncTOC, not used anymore)
+				if( !SelectedButtonList.Contains( button ) && button != "AutoSyncTOC" && button != "SyncTOC" && button != "TopicRatingsEmpty" ) //EXCEPTION (AutoSyncTOC and SyncTOC, not used anymore)
 				{
-					AddRow( mAll, tmp );
+					AddRow( mAll, button );
 				}
 			}
 			
@@ -396,12 +396,12 @@ namespace TELTATRO.CatapultSkinEditorKit
 			mButtons.SuspendLayout();
 			
 			ClearList( mButtons );
-			foreach( String tmp in slist )
+			foreach( String button in slist )
 			{
-				DataGridViewRow r = AddRow( mButtons, tmp );
+				DataGridViewRow r = AddRow( mButtons, button );
 				// Filler and Separator are layout entries rather than buttons, so they are shown
 				// in italics.
-				if( tmp == "Filler" || tmp == "Separator" )
+				if( button == "Filler" || button == "Separator" )
 				{
 					r.DefaultCellStyle.Font = new Font( mButtons.DefaultCellStyle.Font, FontStyle.Italic );
 				}
@@ -628,9 +628,9 @@ namespace TELTATRO.CatapultSkinEditorKit
 				defaultButtons = CatapultSkinFile.DefaultTopicToolbarButtons;
 			}
 			
-			Object tmp = bag[ bagPath + "_EnableCustomLayout" ]; //eg, "attribute_Toolbar_EnableCustomLayout"
+			Object customLayoutValue = bag[ bagPath + "_EnableCustomLayout" ]; //eg, "attribute_Toolbar_EnableCustomLayout"
 			// A missing flag counts as false, so the page falls back to the defaults.
-			EnableCustomLayout = tmp != null && Value.GetBooleanValue( tmp, false );
+			EnableCustomLayout = customLayoutValue != null && Value.GetBooleanValue( customLayoutValue, false );
 			
 			if( !EnableCustomLayout )
 			{

@@ -302,7 +302,7 @@ namespace TELTATRO.CatapultSkinEditorKit
             var navigationPosition = GetControlString(sync_attribute_WebHelpOptions_NavigationPanePosition);
             // An unset pane position previews as "Left" so an image name can always be built.
             if (string.IsNullOrEmpty(navigationPosition)) navigationPosition = "Left";
-            string skin = string.Empty;
+            string skinFolder = string.Empty;
             string imageUrl = null;
             if (Skin.SkinType == SkinType.WebHelpResponsive)
             {
@@ -311,10 +311,10 @@ namespace TELTATRO.CatapultSkinEditorKit
                 // path is
                 // "resources:Images/SkinEditor/WebHelpResponsive/X/NavigationPanePosition_Top_Left.png".
                 var templateName = string.IsNullOrEmpty(Skin.TemplateName) ? "Default" : Skin.TemplateName;
-                skin = $"{Skin.SkinType}/{templateName}/";
+                skinFolder = $"{Skin.SkinType}/{templateName}/";
                 if (templateName != "Default")
                 {
-                    imageUrl = "resources:Images/SkinEditor/" + skin + "NavigationPanePosition_" + Skin.MainMenuPosition + "_" + navigationPosition + ".png";
+                    imageUrl = "resources:Images/SkinEditor/" + skinFolder + "NavigationPanePosition_" + Skin.MainMenuPosition + "_" + navigationPosition + ".png";
                 }
             }
 
@@ -323,9 +323,9 @@ namespace TELTATRO.CatapultSkinEditorKit
                 // Without a template-specific path, the name omits the menu position. A responsive
                 // Default skin with pane "Left" gives
                 // ".../SkinEditor/WebHelpResponsive/Default/NavigationPanePosition_Left.png".
-                // Non-responsive skins leave skin empty, giving
+                // Non-responsive skins leave skinFolder empty, giving
                 // ".../SkinEditor/NavigationPanePosition_Left.png".
-                var url = imageUrl == null ? new Url("resources:Images/SkinEditor/" + skin + "NavigationPanePosition_" + navigationPosition + ".png") : new Url(imageUrl);
+                var url = imageUrl == null ? new Url("resources:Images/SkinEditor/" + skinFolder + "NavigationPanePosition_" + navigationPosition + ".png") : new Url(imageUrl);
                 var img = ExternalImageManager.Shared.GetImage(url, false);
                 mPositionPreview.Image = img;
             }
@@ -410,7 +410,7 @@ namespace TELTATRO.CatapultSkinEditorKit
             return base.GetDefaultValue(c);
         }
 
-        protected override void Dispose1(bool disposing)
+        protected override void DisposeDialog(bool disposing)
         {
             // Removing with a new delegate works because delegates compare equal by target and
             // method.
@@ -419,7 +419,7 @@ namespace TELTATRO.CatapultSkinEditorKit
             mTopicSettings.MouseDown -= new MouseEventHandler(groupBox_MouseDown);
             mResponsiveOutputSettings.MouseDown -= new MouseEventHandler(groupBox_MouseDown);
             mSkinSettings.MouseDown -= new MouseEventHandler(groupBox_MouseDown);
-            base.Dispose1(disposing);
+            base.DisposeDialog(disposing);
         }
 
         #region [***   UI HANDLING   ***]

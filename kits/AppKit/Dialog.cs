@@ -271,13 +271,13 @@ namespace TELTATRO.AppKit
 		}
 
 		/// <summary>Clean-up for pages whose designer file already declares Dispose(bool).</summary>
-		protected virtual void Dispose1(bool disposing)
+		protected virtual void DisposeDialog(bool disposing)
 		{
 		}
 
 		protected override void Dispose(bool disposing)
 		{
-			Dispose1(disposing);
+			DisposeDialog(disposing);
 			if (disposing)
 			{
 				ParentDialog = null;

@@ -294,7 +294,7 @@ namespace TELTATRO.FileBrowserKit
 			return TopLevelControl as Form;
 		}
 
-		protected virtual FileBrowserNode CreateFileBrowserNode1(FileBrowserNode parent, IUrl el)
+		protected virtual FileBrowserNode CreateFileBrowserNode(FileBrowserNode parent, IUrl el)
 		{
 			return new FileBrowserNode();
 		}
@@ -327,7 +327,7 @@ namespace TELTATRO.FileBrowserKit
 
 		private FileBrowserNode CreateNode(FileBrowserNode parent, IUrl url, bool isFolder)
 		{
-			FileBrowserNode node = CreateFileBrowserNode1(parent, url);
+			FileBrowserNode node = CreateFileBrowserNode(parent, url);
 			node.Url = url;
 			node.IsFolder = isFolder;
 			node.Text = url.Name;
