@@ -172,7 +172,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 			ResetItemLabels(sync_attribute_Tabs);
 			if (!String.IsNullOrEmpty(def))
 			{
-				DialogItem item = FindItem(sync_attribute_Tabs, def) as DialogItem;
+				DialogItem item = FindItem(sync_attribute_Tabs, def);
 				if (item == null)
 					throw (new Exception(S.Get(212, "Invalid default tab: ") + def));
 				item.Label = String.Format(S.Get(88, "{0} (default)"), item.OriginalLabel);

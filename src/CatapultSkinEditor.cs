@@ -114,14 +114,13 @@ namespace TELTATRO.CatapultSkinEditorKit
                     return false;
             }
 
-            CatapultSkinEditor skinEditor = this;
             CatapultProject project = new CatapultProject();
             IUrl skinDirectory = TELTATRO.AppKit.Application.Shared.PrimaryEditor.ProjectRootUrl.AddFolder(CatapultProject.ProjectDataFolderName);
             CatapultSkinFile tempSkinFile = new CatapultSkinFile(project, skinDirectory);
             // The skin is taken from a deep clone of the open editor's document, so preview-only
             // changes below (such as the localization block) never touch the document being
             // edited.
-            tempSkinFile.Document = (XmlDocument)skinEditor.Document.CloneNode(true);   // loads skin properties from the open editor as well as guided help xml styles
+            tempSkinFile.Document = (XmlDocument)this.Document.CloneNode(true);   // loads skin properties from the open editor as well as guided help xml styles
             project.LoadNewPreview();
             project.SetProjectProperty("xml:lang", Project.Language);
             CatapultTargetFile previewTarget = project.LoadTarget(targetName);
@@ -137,8 +136,8 @@ namespace TELTATRO.CatapultSkinEditorKit
             {
                 // The target's original Type is kept so it can be written back once the compiler
                 // exists; only compiler creation sees the advanced mobile type.
-                typeAttribute = XmlNodeWrapper.GetAttributeString(previewTarget.Document.DocumentElement as XmlNode, "Type");
-                XmlNodeWrapper.SetAttributeString(previewTarget.Document.DocumentElement as XmlNode, "Type", "WebHelpMobileAdvanced");
+                typeAttribute = XmlNodeWrapper.GetAttributeString(previewTarget.Document.DocumentElement, "Type");
+                XmlNodeWrapper.SetAttributeString(previewTarget.Document.DocumentElement, "Type", "WebHelpMobileAdvanced");
             }
 
             using (ITargetCompiler compiler = TargetCompiler.CreateCompiler(previewTarget))
@@ -147,9 +146,9 @@ namespace TELTATRO.CatapultSkinEditorKit
                 // Type unchanged. If the target had no Type attribute and GetAttributeString
                 // returns null, nothing is restored here.
                 if (typeAttribute != null)
-                    XmlNodeWrapper.SetAttributeString(previewTarget.Document.DocumentElement as XmlNode, "Type", typeAttribute);
+                    XmlNodeWrapper.SetAttributeString(previewTarget.Document.DocumentElement, "Type", typeAttribute);
 
-                compiler.CurrentScreenBounds = Screen.FromControl(skinEditor).Bounds;
+                compiler.CurrentScreenBounds = Screen.FromControl(this).Bounds;
                 compiler.PreviewSkin = tempSkinFile;
                 if (compiler.PreviewSkin != null && compiler.PreviewSkin.Stylesheet != null)
                 {
@@ -1135,7 +1134,7 @@ namespace TELTATRO.CatapultSkinEditorKit
         {
             if (path.TryGetAt(0) == "attribute")
             {
-                string name = path.TryGetAt(1) as string;
+                string name = path.TryGetAt(1);
 
                 if (name == "EnableAboutBox")
                     return SkinFile.EnableAboutBox;
@@ -1206,7 +1205,7 @@ namespace TELTATRO.CatapultSkinEditorKit
         {
             if (path.TryGetAt(0) == "attribute")
             {
-                string name = path.TryGetAt(1) as string;
+                string name = path.TryGetAt(1);
 
                 // Keeps the styles view in step with the responsive toggle before the value is
                 // stored.

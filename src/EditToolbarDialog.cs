@@ -240,7 +240,7 @@ namespace TELTATRO.CatapultSkinEditorKit
             {
                 if (!SelectedButtonList.Contains(button))
                 {
-                    AddRow(mAll, new object[] { button });
+                    AddRow(mAll, button);
                 }
             }
 
@@ -254,7 +254,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 
             foreach (string button in slist)
             {
-                AddRow(mButtons, new object[] { button });
+                AddRow(mButtons, button);
             }
 
             mButtons.ResumeLayout(true);

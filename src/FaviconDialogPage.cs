@@ -22,7 +22,6 @@ using TELTATRO.CssKit;
 using TELTATRO.ReplicatedFileSystemKit;
 using TELTATRO.XmlKit;
 using Image = System.Drawing.Image;
-using WinFormsGroupBox = System.Windows.Forms.GroupBox;
 
 namespace TELTATRO.CatapultSkinEditorKit
 {
@@ -647,8 +646,8 @@ namespace TELTATRO.CatapultSkinEditorKit
 		private void ExpanderPreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
 		{
 			// Space and Enter toggle the options, matching a mouse click for keyboard users.
-			if (e.Key.CompareTo(Key.Space) == 0 ||
-			    e.Key.CompareTo(Key.Return) == 0)
+			if (e.Key == Key.Space ||
+			    e.Key == Key.Return)
 			{
 				ToggleOptions(sender);
 			}
@@ -1589,7 +1588,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 			// Items are compared by their label. None's label is SharedStrings.None, which is what
 			// the string comparisons elsewhere rely on. This returns null when nothing is
 			// selected.
-			return ((c.SelectedItem as DialogItem)?.Label)?.ToString();
+			return (c.SelectedItem as DialogItem)?.Label;
 		}
 
 		/// <summary>

@@ -157,7 +157,7 @@ namespace TELTATRO.CatapultSkinEditorKit
       mAll.Columns.Add(availableButtonColumn);
       mAll.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(mAll_CellDoubleClick);
       // For a Feedback skin whose component type is User, the whole Feedback group is hidden.
-      if ((SkinFile.SkinType==SkinType.FeedbackSkinFile && SkinFile.ComponentType==ComponentType.User))
+      if (SkinFile.SkinType==SkinType.FeedbackSkinFile && SkinFile.ComponentType==ComponentType.User)
       {
         this.groupBox2.Visible=false;
       }
@@ -285,7 +285,7 @@ namespace TELTATRO.CatapultSkinEditorKit
       {
         if (!SelectedButtonList.Contains(s))
         {
-          this.AddRow(mAll,new object[]{s});
+          this.AddRow(mAll,s);
         }
       }
       mAll.ResumeLayout(true);
@@ -297,7 +297,7 @@ namespace TELTATRO.CatapultSkinEditorKit
       this.ClearList(mButtons);
       foreach (string s in slist)
       {
-        this.AddRow(mButtons,new object[]{s});
+        this.AddRow(mButtons,s);
       }
       mButtons.ResumeLayout(true);
     }

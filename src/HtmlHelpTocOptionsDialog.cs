@@ -194,8 +194,8 @@ namespace TELTATRO.CatapultSkinEditorKit {
 
 			// Expansion runs after ResumeLayout so that every book in the preview opens; each
 			// expansion raises AfterExpand, which sets the open-book image.
-			foreach( object nodeObj in mTreeView.Nodes ) {
-				( (TreeNode)nodeObj ).ExpandAll();
+			foreach( TreeNode book in mTreeView.Nodes ) {
+				book.ExpandAll();
 			}
 		}
 

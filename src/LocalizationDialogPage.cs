@@ -177,7 +177,7 @@ namespace TELTATRO.CatapultSkinEditorKit {
 			string newValue = (string) stringsGrid["Value", e.RowIndex].Value;
 			XmlStyleSelector stylePeeker = (XmlStyleSelector) stringsGrid.Rows[e.RowIndex].Tag;
 
-			Editor editor = (Editor) FindCallerEditor();
+			Editor editor = FindCallerEditor();
 
 			var dialogOperation = editor.StartOperation(S.Get(108, "Set ") + propertyName);
 

@@ -32,11 +32,11 @@ namespace TELTATRO.CatapultSkinEditorKit
             {
                 // Tree nodes match on "tag.class", for example "p.Note", and only custom nodes are
                 // removed.
-                mRemoveStyleNodes = ViewModel.ClassNodes.Where((x) => x.IsCustom && ((XmlStyleNode)x).Tag == String.Format("{0}.{1}", mTag, mClass)).ToList();
+                mRemoveStyleNodes = ViewModel.ClassNodes.Where((x) => x.IsCustom && x.Tag == String.Format("{0}.{1}", mTag, mClass)).ToList();
                 if (mRemoveStyleNodes.Count > 0)
                 {
                     // All matches are assumed to share the first match's parent.
-                    mSavedStyleParent = ((XmlStyleNode)mRemoveStyleNodes[0]).Parent;
+                    mSavedStyleParent = mRemoveStyleNodes[0].Parent;
                 }
 
                 foreach (XmlStyleNode node in mRemoveStyleNodes)

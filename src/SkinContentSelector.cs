@@ -377,7 +377,7 @@ namespace TELTATRO.CatapultSkinEditorKit
             table.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             table.AddStandardFileIconColumn(@"icon", @"");
             table.AddStandardTextColumn(@"File", S.Get(240, @"File"), true, null);
-            table.AddStandardTextColumn(@"Type", S.Get(241, @"Type"), true, (int?)50);
+            table.AddStandardTextColumn(@"Type", S.Get(241, @"Type"), true, 50);
             table.AddStandardTextColumn(@"Path", S.Get(242, @"Path"), true, null);
             table.AddFillerColumn();
             if (table == mAllFilesTable)

@@ -42,7 +42,7 @@ namespace TELTATRO.AppKit
 		{
 			foreach (Control c in FocusedControls())
 			{
-				ICSHSupplier supplier = (ICSHSupplier)EditorOf(c) ?? c as ICSHSupplier;
+				ICSHSupplier supplier = EditorOf(c) ?? c as ICSHSupplier;
 				if (supplier != null && supplier.HelpSystemCSHID != null)
 					return supplier;
 			}
