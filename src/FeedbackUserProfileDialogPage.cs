@@ -476,7 +476,7 @@ namespace TELTATRO.CatapultSkinEditorKit
       }
     }
 
-    #region Windows Form Designer generated protected
+    #region Windows Form Designer generated code
 
     /// <summary>
     /// Clean up any resources being used.
@@ -493,7 +493,7 @@ namespace TELTATRO.CatapultSkinEditorKit
       base.Dispose( disposing );
     }
 
-    #region Windows Form Designer generated private
+    #region Windows Form Designer generated code
     /// <summary>
     /// Required method for Designer support - do not modify
     /// the contents of this method with the code editor.
