@@ -7,8 +7,8 @@ using TELTATRO.XmlKit;
 namespace TELTATRO.AppKit
 {
 	/// <summary>
-	/// An editor whose user interface is a properties dialog of pages bound to the document by property path
-	/// (DESIGN.md "Binding by name"): attribute/Name is an attribute of the root element, attribute/E1/.../Name
+	/// An editor whose user interface is a properties dialog of pages bound to the document by property path:
+	/// attribute/Name is an attribute of the root element, attribute/E1/.../Name
 	/// an attribute of the child element path E1/..., innerText/E1/... the text of that element. Values are
 	/// stored as text; null removes the attribute or the text.
 	/// </summary>

@@ -3,7 +3,7 @@ namespace TELTATRO.CatapultProjectKit
 	/// <summary>
 	/// The kind of output a skin is for, read from the skin's SkinType attribute.
 	/// HTML5 and WebHelpResponsive are one skin type. Its name must come out as "WebHelpResponsive",
-	/// the preview image folder (WebHelpSetupDialogPage.cs:314). For members of equal value the
+	/// the preview image folder (WebHelpSetupDialogPage.OnUpdateUI). For members of equal value the
 	/// runtime's name lookup is a binary search over the members in value order, which tries the
 	/// middle one first, so WebHelpResponsive stays the middle (ninth of seventeen) member.
 	/// </summary>

@@ -62,7 +62,7 @@ namespace TELTATRO.Tests
 			Assert.Equal(SkinType.HTML5, Skin("<Skin SkinType='Bogus'/>").SkinType);
 			Assert.Equal(SkinType.Tri_Pane, Skin("<Skin SkinType='Tri_Pane'/>").SkinType);
 			Assert.Equal(ComponentType.None, Skin("<Skin ComponentType='Bogus'/>").ComponentType);
-			// The preview image folder (WebHelpSetupDialogPage.cs:314) and the style filters use these names.
+			// The preview image folder (WebHelpSetupDialogPage.OnUpdateUI) and the style filters use these names.
 			Assert.Equal("WebHelpResponsive", SkinType.HTML5.ToString());
 			Assert.Equal("WebHelpResponsive", $"{SkinType.WebHelpResponsive}");
 			Assert.Equal("Mobile", SkinType.Mobile.ToString());
