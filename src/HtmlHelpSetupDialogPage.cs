@@ -211,7 +211,7 @@ namespace TELTATRO.CatapultSkinEditorKit
 				var c = new FlatButtonControl();
                 // In preview mode Image is null, and the bar keeps the button's own size.
                 c.Image = PreviewMode ? null : ExternalImageManager.Shared.GetImage(new Url("resources:Images/SkinEditor/HtmlHelpMenuBar.bmp"));
-				c.Size = c.Image == null ? c.Size : c.Image.Size;
+				if (c.Image != null) c.Size = c.Image.Size;
 				c.Dock = DockStyle.None;
 				c.Enabled = false;
 				c.Visible = true;
